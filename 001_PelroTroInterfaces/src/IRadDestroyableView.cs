@@ -1,0 +1,10 @@
+namespace PelroTro.Interfaces
+{
+    public interface IRadDestroyableView
+    {
+        /// <summary>
+        /// Called when the view is torn down.
+        /// </summary>
+        void Destroyed();
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelroTro.Interfaces
+{
+    public interface IRadSelectable
+    {
+        bool IsSelected { get; set; }
+    }
+}

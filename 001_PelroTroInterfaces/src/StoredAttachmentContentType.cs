@@ -1,0 +1,9 @@
+namespace PelroTro.Interfaces
+{
+    public enum StoredAttachmentContentType
+    {
+        Undefined = 0,
+        Image = 1,
+        Other = 2
+    }
+}

@@ -1,0 +1,18 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace PelroTro.Core.Resources.Styles
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ComponentStyles : ResourceDictionary
+    {
+        /// <summary>
+        /// Styles live in the paired XAML; constructing this loads them into the dictionary.
+        /// </summary>
+        public ComponentStyles()
+        {
+            // Must run first, or the dictionary stays empty.
+            InitializeComponent();
+        }
+    }
+}
