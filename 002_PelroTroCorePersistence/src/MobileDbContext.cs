@@ -81,13 +81,13 @@ public class MobileDbContext(
         return result;
     }
     /// <summary>
-    /// When no state has been saved, this falls back to List, so an unseen screen always opens as a
-    /// list.
+    /// When no state has been saved, this falls back to CardLayout, so an unseen screen always opens as
+    /// cards.
     /// </summary>
     public virtual async Task<RadListViewingMode> GetPreferredGridLayout(string controlIdentifier)
     {
         var t = await GetListViewState(controlIdentifier);
-        return t == null ? RadListViewingMode.List : (RadListViewingMode)t.GridLayoutId;
+        return t == null ? RadListViewingMode.CardLayout : (RadListViewingMode)t.GridLayoutId;
     }
 
     #endregion

@@ -17,7 +17,12 @@ namespace PelroTro.Interfaces.Models
         {
             Unspecified = 0, //Use this is there is no status
             ApiError = 1,
-            ConnectionFailed = 2
+            ConnectionFailed = 2,
+            Success = 3,
+            Exception = 4,
+            NoInternet = 5,
+            Offline = 6,
+            Server = 7
         }
 
         public RadResult.ResultTypeIndex ResultType { get; set; }

@@ -1,5 +1,5 @@
 using PelroTro.Core.Persistence.Databases;
-using PelroTro.Core.Persistence.Migrations.DatabaseVersion;
+using static PelroTro.Core.Persistence.Migrations.DatabaseVersion;
 
 namespace PelroTro.Core.Persistence.Abstraction
 {

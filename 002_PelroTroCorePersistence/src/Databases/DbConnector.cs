@@ -1,6 +1,6 @@
 using PelroTro.Core.Persistence.Abstraction;
 using PelroTro.Core.Persistence.Entities;
-using PelroTro.Core.Persistence.Migrations.DatabaseVersion;
+using static PelroTro.Core.Persistence.Migrations.DatabaseVersion;
 using PelroTro.Interfaces;
 using PelroTro.Interfaces.Attributes;
 using PelroTro.Interfaces.Exceptions;

@@ -124,7 +124,17 @@ namespace PelroTro.Platform.Localization.Resources
             [Description("Photos Required")]
             PHOTO_REQUIRED = 48,
             [Description("{Number} images uploaded")]
-            PHOTO_COUNT = 49
+            PHOTO_COUNT = 49,
+            [Description("The value")]
+            QUALITY_RULE_THE_VALUE = 50,
+            [Description("Expects {0}")]
+            QUALITY_RULE_EXPECTS_VALUE = 51,
+            [Description("Broke {0}")]
+            QUALITY_RULE_BROKE_VALUE = 52
         }
+
+        public const MessageIndex QualityRule_TheValue = MessageIndex.QUALITY_RULE_THE_VALUE;
+        public const MessageIndex QualityRule_ExpectsValue = MessageIndex.QUALITY_RULE_EXPECTS_VALUE;
+        public const MessageIndex QualityRule_BrokeValue = MessageIndex.QUALITY_RULE_BROKE_VALUE;
     }
 }

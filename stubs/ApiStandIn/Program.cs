@@ -1,0 +1,2 @@
+// STAND-IN for the remote servers: see StandIn.cs.
+ApiStandIn.StandIn.Build(args).Run();
