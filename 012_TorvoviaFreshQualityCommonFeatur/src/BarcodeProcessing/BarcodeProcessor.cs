@@ -39,10 +39,9 @@ public class BarcodeProcessor
 
 		var sanitisedBarcode = SanitiseBarcode(barcode);
 
-		// The regex runs on the raw barcode, not the whitespace-stripped copy, so patterns must
-		// allow for any spaces in the scan.
+		// The regex runs on the whitespace-stripped copy.
 		if (method == BarcodeProcessorMethod.Regex)
-			return ProcessUsingRegex(barcode, options.Regex);
+			return ProcessUsingRegex(sanitisedBarcode, options.Regex);
 
 		return new BarcodeProcessorResult(sanitisedBarcode);
 	}
@@ -111,6 +110,9 @@ public class BarcodeProcessor
 	/// </summary>
 	private static string SanitiseBarcode(string barcode)
 	{
+		if (barcode == null)
+			return null;
+
 		var sanitised = string.Empty;
 
 		foreach (var c in barcode)

@@ -49,14 +49,14 @@ public class FruitTestOutputCalculator
 	}
 
 	/// <summary>
-	/// Sorts the caller's array in place. Rank is clamped by the range check, so out-of-range ranks
-	/// yield zero.
+	/// Sorts the caller's array in place. A rank below 1 takes the lowest value and one past the
+	/// last takes the highest; an empty sample yields zero.
 	/// </summary>
 	private decimal DoFractile(decimal[] values, int targetJ)
 	{
 		var result = decimal.Zero;
 
-		var targetRank = CalculateTargetRank(targetJ, values.Length);
+		var targetRank = Math.Max(CalculateTargetRank(targetJ, values.Length), 1);
 
 		// Sort the sample values in ascending order
 		Array.Sort(values);
