@@ -12,10 +12,9 @@ namespace PelroTro.Core.Work.Jobs.Abstraction;
 public interface IJobManager
 {
 	/// <summary>
-	/// Read from JobManager.Current once, when this static field is initialised. JobManager.Current
-	/// must already be set by then, and later assignments are not picked up.
+	/// Read from JobManager.Current on every access, so it is valid once JobRegistry.Setup has run.
 	/// </summary>
-	private static IJobManager? _current = JobManager.Current;
+	private static IJobManager? _current => JobManager.Current;
 	public static IJobManager Current 
 		=> _current ?? throw new NullReferenceException("Job Manager has not been set up"); 
 

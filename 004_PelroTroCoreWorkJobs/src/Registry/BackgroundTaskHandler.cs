@@ -1,3 +1,4 @@
+#if WINDOWS
 using PelroTro.Core.Work.Jobs.Management;
 
 namespace PelroTro.Core.Work.Jobs.Registry;
@@ -38,3 +39,4 @@ public class BackgroundTaskHandler : Windows.ApplicationModel.Background.IBackgr
         });
     }
 }
+#endif

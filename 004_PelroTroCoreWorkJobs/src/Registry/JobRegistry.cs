@@ -160,6 +160,7 @@ public class JobRegistry
 
     #endregion
 
+#if WINDOWS
     #region Windows Background Worker
 
     /// <summary>
@@ -220,4 +221,5 @@ public class JobRegistry
         }
     }
     #endregion
+#endif
 }
