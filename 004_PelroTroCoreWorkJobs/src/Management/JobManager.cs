@@ -76,13 +76,13 @@ internal sealed class JobManager : IJobManager
 	{
 		try
 		{
-			// Errors thrown inside the job are logged by InvokeJobAsync<TJob> and not rethrown, so
-			// this overload still reports Processed for them.
-			var (isProcessed, _) = await ScheduleJobInternal<TJob>(request);
+			// Errors thrown inside the job are logged by InvokeJobAsync<TJob>, which gives null; as
+			// in the overload with a result, a null result reports Failed.
+			var (isProcessed, result) = await ScheduleJobInternal<TJob>(request);
 
 			if (!isProcessed) return JobResult.Scheduled();
 
-			return JobResult.Processed();
+			return result == null ? JobResult.Failed($"The job type {typeof(TJob).Name} did not return a result.") : JobResult.Processed();
 		}
 		catch (Exception e)
 		{
@@ -124,13 +124,13 @@ internal sealed class JobManager : IJobManager
 
 	private async Task<JobItem> CreateJobRequest(JobRegistrationInfo jobRegistrationInfo, string identifier)
 	{
-		var existingItems = await DbConnector.TableAsync<JobItem>().Where(ji => ji.Identifier == identifier).ToListAsync();
+		var existingItems = await DbConnector.TableAsync<JobItem>().Where(ji => ji.Identifier == identifier && ji.Type == jobRegistrationInfo.Id && ji.DeletedDate == null).ToListAsync();
 
-		// If a NotStarted row exists for this identifier, an existing row is returned and the
+		// If a NotStarted row exists for this job and identifier, that row is returned and the
 		// insert, cleanup and queued message are all skipped.
 		if (existingItems.Any(ji => ji.Status == JobStatus.NotStarted))
 		{
-			var existingItem = existingItems.First();
+			var existingItem = existingItems.First(ji => ji.Status == JobStatus.NotStarted);
 			return existingItem;
 		}
 
@@ -182,11 +182,14 @@ internal sealed class JobManager : IJobManager
 	}
 
 	/// <summary>
-	/// Passes an empty id, so pending jobs of every type are processed, not just TJob's.
+	/// Processes the pending jobs of TJob's registration only.
 	/// </summary>
 	public async Task<RadResult> RequestToProcessJobs<TJob>() where TJob : IJob
 	{
-		return await ProcessJobsAsync("");
+		var jobInfo = JobRegistry.GetRegisteredJobs().FirstOrDefault(j => j.Type == typeof(TJob));
+		if (jobInfo == null) return new RadResult(false, $"The job type {typeof(TJob).Name} is not registered.");
+
+		return await ProcessJobsAsync(jobInfo.Id);
 	}
 
 	public async Task<RadResult> RequestToProcessJobs(string id)

@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Hosting;
+using Microsoft.Maui.Networking;
 using PelroTro.Core.Persistence;
 using PelroTro.Core.Persistence.Databases;
 using PelroTro.Core.Persistence.Migrations;
@@ -18,7 +19,7 @@ public class TestMigrator(DbConnector db, ILogger<DbMigrator> logger) : DbMigrat
     public override Task AddMigrations() => Task.CompletedTask;
 }
 
-/// <summary>A job of the app's kind: returns the identifiers it handled; "fail…" items throw.</summary>
+/// <summary>A job of the app's kind: returns the identifiers it handled; "fail…" items throw, "none…" give no result.</summary>
 [Job("test-sync", "test sync")]
 public class SyncJob : JobBase<List<string>>
 {
@@ -28,9 +29,15 @@ public class SyncJob : JobBase<List<string>>
         await ProcessItems(state, item => item.Identifier.StartsWith("fail")
             ? throw new InvalidOperationException("failed " + item.Identifier)
             : Task.Run(() => done.Add(item.Identifier)));
-        return done;
+        return done.Any(d => d.StartsWith("none")) ? null : done;
     }
 }
+
+[Job("test-other", "test other")]
+public class OtherJob : SyncJob;
+
+[Job("test-sync", "test duplicate")]
+public class DuplicateJob : SyncJob;
 
 public class JobsTests
 {
@@ -41,7 +48,7 @@ public class JobsTests
     {
         var builder = MauiApp.CreateBuilder();
         builder.AddPersistence(typeof(MobileDbContext), typeof(TestMigrator));
-        builder.AddJobs(new JobsOptions { Jobs = [typeof(SyncJob)] });
+        builder.AddJobs(new JobsOptions { Jobs = [typeof(SyncJob), typeof(OtherJob)] });
         App = builder.Build();
         App.Services.GetRequiredService<DbConnector>().SetupDatabases().GetAwaiter().GetResult();
         JobRegistry.Setup(App.Services);
@@ -75,5 +82,60 @@ public class JobsTests
         Assert.Equal(3, queued);
         Assert.Equal(["test-sync", "test-sync", "test-sync"], processed);
         WeakReferenceMessenger.Default.UnregisterAll(this);
+    }
+
+    [Fact]
+    public async Task OfflineJobsWaitAndARequestProcessesOnlyItsJob()
+    {
+        var manager = IJobManager.Current;
+        var pending = await manager.GetPendingCountAsync();
+        MauiHost.DevicePlatform.Connectivity.NetworkAccess = NetworkAccess.None;
+        try
+        {
+            Assert.Equal(JobResult.JobResultType.Scheduled, (await manager.ScheduleJob<SyncJob>(new JobRequest("e"))).Type);
+            Assert.Equal(JobResult.JobResultType.Scheduled, (await manager.ScheduleJob<OtherJob>(new JobRequest("f"))).Type);
+            Assert.True((await manager.RequestToProcessJobs<OtherJob>()).Success);
+            Assert.Equal(pending + 2, await manager.GetPendingCountAsync());
+        }
+        finally
+        {
+            MauiHost.DevicePlatform.Connectivity.NetworkAccess = NetworkAccess.Internet;
+        }
+
+        Assert.True((await manager.RequestToProcessJobs<OtherJob>()).Success);
+        Assert.Equal(JobStatus.Completed, Assert.Single(await Rows("f")).Status);
+        Assert.Equal(JobStatus.NotStarted, Assert.Single(await Rows("e")).Status);
+        Assert.True((await manager.RequestToProcessJobs("test-sync")).Success);
+        Assert.Equal(pending, await manager.GetPendingCountAsync());
+    }
+
+    [Fact]
+    public async Task ARepeatedRequestRunsThePendingRowOfItsOwnJob()
+    {
+        var manager = IJobManager.Current;
+        await manager.ScheduleJob<SyncJob>(new JobRequest("d"));
+        await manager.ScheduleJob<SyncJob>(new JobRequest("d") { RunImmediately = false });
+        await manager.ScheduleJob<OtherJob>(new JobRequest("d") { RunImmediately = false });
+        await manager.ScheduleJob<SyncJob>(new JobRequest("d"));
+
+        var rows = (await Rows("d")).Select(r => $"{r.Type} {r.Status} deleted:{r.DeletedDate != null}").Order();
+        Assert.Equal(["test-other NotStarted deleted:False", "test-sync Completed deleted:False", "test-sync Completed deleted:True"], rows);
+        await manager.RequestToProcessJobs<OtherJob>();
+    }
+
+    [Fact]
+    public async Task AJobWithoutAResultFailsInBothForms()
+    {
+        Assert.Equal(JobResult.JobResultType.Failed, (await IJobManager.Current.ScheduleJob<SyncJob>(new JobRequest("none-1"))).Type);
+        Assert.False((await IJobManager.Current.ScheduleJob<SyncJob, List<string>>(new JobRequest("none-2"))).Ok);
+    }
+
+    [Fact]
+    public async Task JobsMustBeRegisteredOnceById()
+    {
+        JobsOptions.Current = new JobsOptions { Jobs = [typeof(DuplicateJob)] };
+        Assert.Contains("already registered", Assert.Throws<ArgumentException>(() => JobRegistry.Setup(App.Services)).Message);
+        Assert.Equal(JobResult.JobResultType.Failed, (await IJobManager.Current.ScheduleJob<DuplicateJob>(new JobRequest("g"))).Type);
+        Assert.False((await IJobManager.Current.RequestToProcessJobs<DuplicateJob>()).Success);
     }
 }
