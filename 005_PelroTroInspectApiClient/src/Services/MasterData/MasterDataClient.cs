@@ -188,7 +188,7 @@ namespace PelroTro.Inspect.ApiClient.Services.MasterData
                         throw new Exception("Image name or Image Url is empty.");
                     }
 
-                    var url = imageBaseUrl + imageName;
+                    var url = imageBaseUrl.TrimEnd('/') + "/" + imageName;
 
                     // Uses the shared HttpClient directly instead of the generated client, so
                     // BaseUrl plays no part in this request.
@@ -214,12 +214,10 @@ namespace PelroTro.Inspect.ApiClient.Services.MasterData
                 }
                 catch (Exception e)
                 {
-                    // Failures here keep ResultType Success, so callers must check Success, not
-                    // ResultType, to detect an error.
                     return new RadResult<byte[]>
                     {
                         Success = false,
-                        ResultType = RadResult.ResultTypeIndex.Success,
+                        ResultType = RadResult.ResultTypeIndex.Exception,
                         Message = e.Message
                     };
                 }
