@@ -132,7 +132,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                     Packs = p._Packs ?? 0,
                     LineNumber = p._LineNo,
                     Location = p._Location,
-                    Dispatched = p._Dispatched ?? 0
+                    Dispatched = p._Dispatched ?? false
                 };
 
                 models.Add(item);
@@ -160,7 +160,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                 ContainerTypeId = dispatchExportDetails._ContainerTypeId,
                 Pallets = dispatchExportDetails._Pallets.Select(p => new LookupItemModel(p._ID ?? 0, p._Code, "")).ToList<ILookupItemModel>(),
                 SealNumber = dispatchExportDetails._SealNumber,
-                TempRecorder1 = dispatchExportDetails._TempRecorder2,
+                TempRecorder1 = dispatchExportDetails._TempRecorder1,
                 Pallet1Id = dispatchExportDetails._Pallet1,
                 Pallet1Temp = dispatchExportDetails._Pallet1Temp,
                 TempRecorder2 = dispatchExportDetails._TempRecorder2,

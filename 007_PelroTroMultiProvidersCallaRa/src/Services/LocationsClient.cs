@@ -4,6 +4,7 @@ using PelroTro.Multi.Providers.Contracts.Locations;
 using PelroTro.Multi.Providers.DataModels;
 using PelroTro.Multi.Providers.Interfaces;
 using PelroTro.Interfaces;
+using PelroTro.Interfaces.Extensions;
 using PelroTro.Interfaces.Models;
 using MobileSubmissionModel = PelroTro.Multi.Providers.CallaRa.ApiClient.MobileSubmissionModel;
 
@@ -558,7 +559,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             // carrying only its error text, and callers have to check ErrorMessage before they
             // read any other field. An empty list skips this branch and comes back as an empty
             // result.
-            if (data.Count > 0 && data.First().ErrorMessage.IsNotEmpty())
+            if (data.Count > 0 && data.First().ErrorMessage.IsNotNullOrEmpty())
             {
                 return data.Select(p =>
                 {
@@ -578,7 +579,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                         Id = p.SubmissionId ?? 0,
                         Submission = p.Submission ?? "",
                         Quantity = p.Quantity ?? 0,
-                        Located = p.Located ?? false,
+                        Located = p.Located > 0,
                         Room = p.Room ?? "",
                         PCRoom = p.PCRoom ?? "",
                         Grower = p.Grower ?? "",
@@ -606,7 +607,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             // The error convention matches GetLocatedSubmissionsForLocating: a non-empty
             // ErrorMessage on the first item means every returned SubmissionLocations holds only
             // error text.
-            if (data.Count > 0 && data.First().ErrorMessage.IsNotEmpty())
+            if (data.Count > 0 && data.First().ErrorMessage.IsNotNullOrEmpty())
             {
                 return data.Select(p =>
                 {
@@ -660,7 +661,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             // The error convention matches GetLocatedSubmissionsForLocating: a non-empty
             // ErrorMessage on the first item turns the whole result into error-only BinSubmission
             // entries.
-            if (data.Count > 0 && data.First().ErrorMessage.IsNotEmpty())
+            if (data.Count > 0 && data.First().ErrorMessage.IsNotNullOrEmpty())
             {
                 return data.Select(p =>
                 {
@@ -680,7 +681,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                         Id = p.SubmissionId ?? 0,
                         Submission = p.Submission ?? "",
                         Quantity = p.Quantity ?? 0,
-                        Located = p.Located ?? false,
+                        Located = p.Located > 0,
                         Room = p.Room ?? "",
                         PCRoom = p.PCRoom ?? "",
                         Grower = p.Grower ?? "",

@@ -7,6 +7,7 @@ using PelroTro.Multi.Providers.DataModels;
 using PelroTro.Multi.Providers.Interfaces;
 using PelroTro.Multi.Providers.CallaRa.ApiClient;
 using Facility = PelroTro.Multi.Providers.DataModels.Facility;
+using Grader = PelroTro.Multi.Providers.DataModels.Grader;
 
 namespace PelroTro.Multi.Providers.CallaRa.Services
 {
@@ -62,10 +63,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                 palletType.IsBin = false;
                 palletType.GrossWeight = 0.0;
                 palletType.RowVersion = Convert.ToBase64String(p._ConcurTimeStamp);
-                // Converting the Base64 text of the timestamp with Convert.ToInt32 only succeeds
-                // when that text parses as a decimal integer; otherwise it throws and the whole
-                // list fails.
-                palletType.RowVersionNumeric = Convert.ToInt32(Convert.ToBase64String(p._ConcurTimeStamp));
+                palletType.RowVersionNumeric = p._RowVersionNumeric.GetValueOrDefault();
                 palletType.DeletedDate = p._DeletedDate;
                 return palletType;
             }).ToList();

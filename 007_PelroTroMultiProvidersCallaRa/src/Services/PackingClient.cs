@@ -11,6 +11,8 @@ using PelroTro.Multi.Providers.Contracts;
 using PelroTro.Multi.Providers.Contracts.Packing;
 using PelroTro.Multi.Providers.Contracts.Packing.Models;
 using PelroTro.Multi.Providers.DataModels;
+using Pack = PelroTro.Multi.Providers.Contracts.Packing.Models.Pack;
+using Packrun = PelroTro.Multi.Providers.Contracts.Packing.Models.Packrun;
 
 namespace PelroTro.Multi.Providers.CallaRa.Services
 {
@@ -313,7 +315,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                 retVal.PrintingStationGraderDrops.Add(new Contracts.Packing.Models.PrintingStationGraderDrop
                 {
                     DropId = item._DropId ?? -1,
-                    DropCode = item._DropValue.ToString() ?? String.Empty,
+                    DropCode = item._DropValue ?? String.Empty,
                     PrintingStationId = model.PrintingStation._PrintingStationId ?? -1,
                     Product = new Contracts.Packing.Models.Product
                     {

@@ -111,7 +111,9 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             {
                 var printClient = new MobilePrintingClient(GetHttpClient());
 
-                var pallets = await printClient.MobilePrinting_GetPrinterPalletCardFormatCustomMapsAsync();
+                var reply = await SendAsync<ICollection<MobilePrinterPalletCardFormatCustomMapModel>>(printClient.MobilePrinting_GetPrinterPalletCardFormatCustomMapsAsync, true);
+                reply.ThrowIfError();
+                var pallets = reply.GetResponse();
 
                 if (pallets is null)
                 {
