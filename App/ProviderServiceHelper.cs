@@ -3,7 +3,7 @@ using Microsoft.Maui.Storage;
 using PelroTro.Multi.Providers.Contracts;
 using PelroTro.Multi.Providers.Interfaces;
 
-namespace PelroTro;
+namespace PelroTro.App;
 
 /// <summary>
 /// The program's part of the provider clients: a provider's server address is the setting

@@ -3,6 +3,7 @@ using Microsoft.Maui.Hosting;
 using Microsoft.Maui.Storage;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using PelroTro.App;
 using PelroTro.Interfaces.Exceptions;
 using PelroTro.Multi.Providers.CallaRa.Extensions;
 using PelroTro.Multi.Providers.Contracts;
