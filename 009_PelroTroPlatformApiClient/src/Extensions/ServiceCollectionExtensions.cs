@@ -9,6 +9,7 @@ using PelroTro.Platform.ApiClient.Services.Quality.Assessments;
 using PelroTro.Platform.ApiClient.Services.Quality.Documents;
 using PelroTro.Platform.ApiClient.Services.Quality.Masterdata;
 using PelroTro.Platform.ApiClient.Services.Quality.TestImages;
+using PelroTro.Platform.Localization.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace PelroTro.Platform.ApiClient.Extensions;
@@ -30,6 +31,7 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<IAssessmentImageClient, AssessmentImageClient>();
         services.AddSingleton<IDocumentClient, DocumentClient>();
         services.AddSingleton<ILocalizationClient, LocalizationClient>();
+        services.AddSingleton<IPlatformLocalizerService, PlatformLocalizerService>();
         services.AddSingleton<IAssessmentReportClient, AssessmentReportClient>();
         services.AddSingleton<ITestImageClient, TestImageClient>();
         services.AddSingleton<IAssessmentTypeAttributeDefaultClient, AssessmentTypeAttributeDefaultClient>();

@@ -34,7 +34,7 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.PackagingSupplierReceip
             try
             {
                 var request = new ApiRequestModel();
-                request.SetParameter("PrinterTypeId", 1);
+                request.SetParameter("PrinterTypeId", printerTypeId);
                 // userId is 0 when the caller gives none.
                 request.AppUserId = userId;
                 var service = new PackagingApiClient(GetHttpClient());

@@ -2,10 +2,8 @@ using PelroTro.Interfaces.Extensions;
 using PelroTro.Platform.ApiClient.Client.Quality;
 using PelroTro.Platform.ApiClient.Exceptions;
 using PelroTro.Platform.ApiClient.Interfaces;
-using PelroTro.Platform.ApiClient.Services.Models;
 using ApiQualityModels = PelroTro.Platform.ApiClient.Client.Quality;
 using PelroTro.Platform.Models.DataModels.Quality;
-using PelroTro.Platform.ApiClient.Services.Quality.AssessmentDashboards.Interfaces;
 
 namespace PelroTro.Platform.ApiClient.Services.Quality.AssessmentDashboards
 {

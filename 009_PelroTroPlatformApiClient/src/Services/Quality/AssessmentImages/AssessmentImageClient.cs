@@ -3,7 +3,6 @@ using PelroTro.Interfaces.Models;
 using PelroTro.Platform.ApiClient.Client.Quality;
 using PelroTro.Platform.ApiClient.Exceptions;
 using PelroTro.Platform.ApiClient.Interfaces;
-using PelroTro.Platform.ApiClient.Services.Quality.AssessmentImages.Interfaces;
 using PelroTro.Platform.ApiClient.Services.Quality.AssessmentImages.Models;
 using PelroTro.Platform.Localization.Resources;
 

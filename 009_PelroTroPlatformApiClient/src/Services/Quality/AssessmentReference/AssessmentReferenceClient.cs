@@ -2,7 +2,6 @@ using PelroTro.Platform.ApiClient.Client.Quality;
 using PelroTro.Platform.ApiClient.Exceptions;
 using PelroTro.Platform.ApiClient.Interfaces;
 using PelroTro.Platform.ApiClient.Services.Quality.AssessmentReference.Models;
-using PelroTro.Platform.ApiClient.Services.Quality.AssessmentReference.Interfaces;
 
 namespace PelroTro.Platform.ApiClient.Services.Quality.AssessmentReference
 {

@@ -199,6 +199,7 @@ internal class AssessmentClient : BaseQualityService, IAssessmentClient
             Synced = r.Content.AssessmentId > 0,
             AssessmentId = request.Assessment.WebAssessmentId,
             SyncIdentifier = r.Content.AssessmentGuid,
+            ResultSetItemId = r.Content.ResultSetItemId,
             Warnings = [.. r.Content.Warnings],
             SuggestedResultSetItemId = r.Content.SuggestedResultSetItemId,
         };
@@ -601,7 +602,7 @@ internal class AssessmentClient : BaseQualityService, IAssessmentClient
 
                 command.RulesAssessorDisplayDataByAssessmentId.Add(new RulesAssessorDisplayDataByAssessment
                 {
-                    AssessmentId = command.AssessmentId,
+                    AssessmentId = resultRulesByAssessment.WebAssessmentId,
                     AssessmentResultSetItemId = 0,
                     RulesAssessorDisplayData = resultRulesByAssessment.BrokenRules.Select(r => new RulesAssessorDisplayData
                     {

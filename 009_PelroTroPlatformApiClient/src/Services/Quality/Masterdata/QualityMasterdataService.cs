@@ -1080,6 +1080,7 @@ namespace PelroTro.Platform.ApiClient.Services.Quality.Masterdata
                     AssessmentTypeId = item.AssessmentTypeId,
                     Description = item.Description,
                     DefaultSampleSize = item.DefaultSampleSize.GetValueOrDefault(),
+                    RequiredSampleSize = item.RequiredSampleSize,
                     ValidateAssessmentDateTime = item.ValidateAssessmentDateTime,
                     IsPhyto = item.IsPhyto,
                     ShowCustomPhytoQuantityOnAssessment = item.ShowCustomPhytoQuantityOnAssessment,
@@ -1186,11 +1187,11 @@ namespace PelroTro.Platform.ApiClient.Services.Quality.Masterdata
                         continue;
 
                     // skiped if there is any mismatch, serverside filtering not working properly
-                    if (item.FacilityId != null && item.FacilityId != facilityId)
+                    if (facilityId > 0 && item.FacilityId != null && item.FacilityId != facilityId)
                         continue;
 
                     // skiped if there is any mismatch, serverside filtering not working properly
-                    if (item.SeasonId != null && item.SeasonId != seasonId)
+                    if (seasonId > 0 && item.SeasonId != null && item.SeasonId != seasonId)
                         continue;
 
                     if (item.ProviderDataRecords != null && item.ProviderDataRecords.Count > 0)
