@@ -207,7 +207,7 @@ internal class AssessmentClient : BaseQualityService, IAssessmentClient
         assessmentResultModel.RuleEvaluationsByAssessment ??= [];
 
         // Replaces the empty list set on the line above. GetRuleEvaluations never returns null.
-        assessmentResultModel.RuleEvaluationsByAssessment = GetRuleEvaluations(request.Assessment.WebAssessmentId, r.Content.RulesAssessorDisplayDataByAssessmentId);
+        assessmentResultModel.RuleEvaluationsByAssessment = GetRuleEvaluations(r.Content.AssessmentId, r.Content.RulesAssessorDisplayDataByAssessmentId);
 
         if (r.Content.EventActions != null)
         {
