@@ -45,9 +45,9 @@ namespace PelroTro.Core.Dialogs
 
         public RadDialog(RadDialogParameters parameters)
         {
-            InitializeComponent();
-
             Parameters = parameters;
+
+            InitializeComponent();
         }
 
         /// <summary>The content of the dialog.</summary>

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace PelroTro.Core.Layouts;
 
-[RequireService(typeof(IProvideValueTarget))]
+[RequireService([typeof(IProvideValueTarget)])]
 [ContentProperty(nameof(Default))]
 public class ViewModeExtension : IMarkupExtension<BindingBase>, IMarkupExtension
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using CommunityToolkit.Maui.Behaviors;
 
 namespace PelroTro.Core.Components.Cards;
 

@@ -27,12 +27,12 @@ public partial class RadPasswordDialog : RadDialog
         BindingContext = parameters;
     }
 
-    protected virtual void CloseTapped(object? sender, EventArgs e)
+    protected override void CloseTapped(object? sender, EventArgs e)
     {
         CloseRequested(DialogActionResultIndex.Cancelled);
     }
 
-    protected virtual void DismissRequested(object? sender, EventArgs e)
+    protected override void DismissRequested(object? sender, EventArgs e)
     {
         CloseRequested(DialogActionResultIndex.NoResponse);
     }

@@ -1,0 +1,8 @@
+namespace PelroTro.Core.Components;
+
+/// <summary>
+/// An icon image.
+/// </summary>
+public class RadIcon : Image
+{
+}

@@ -1,0 +1,8 @@
+namespace PelroTro.Core.Components;
+
+/// <summary>
+/// A multi-line text entry.
+/// </summary>
+public class RadInputTextArea : Editor
+{
+}

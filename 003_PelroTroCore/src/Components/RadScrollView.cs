@@ -1,0 +1,5 @@
+namespace PelroTro.Core.Components;
+
+public class RadScrollView : ScrollView
+{
+}
