@@ -13,7 +13,7 @@ namespace PelroTro.Core.Dialogs
     /// </summary>
     public abstract partial class RadDialog : Popup, ITransientService
     {
-        internal RadDialogParameters? Parameters { get; set; }
+        public RadDialogParameters? Parameters { get; set; }
 
         /// <summary>Specifies the content of the dialog.</summary>
         public static readonly BindableProperty DialogContentProperty = BindableProperty.Create(nameof(DialogContent), typeof(View), typeof(RadDialog), null);

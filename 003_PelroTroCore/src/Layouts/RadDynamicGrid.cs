@@ -70,7 +70,7 @@ public class RadDynamicGrid : Grid
             }
             view.BindingContext = item;
             this.Add(view, column, row);
-            SetColumnSpan(view, span);
+            SetColumnSpan((BindableObject)view, span);
             column += span;
         }
     }

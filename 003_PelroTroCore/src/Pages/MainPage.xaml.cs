@@ -7,19 +7,14 @@ using PelroTro.Core.Common;
 using PelroTro.Interfaces.Extensions;
 using PelroTro.Core.Features.Login;
 using PelroTro.Core.Services.Navigation;
-using PelroTro.Core.Features.Login.Implementation;
 using Microsoft.Extensions.DependencyInjection;
 using PelroTro.Core.Services.Orientation;
-using PelroTro.Core.Common.Extensions;
 using PelroTro.Core.Models;
 using PelroTro.Interfaces;
 using PelroTro.Interfaces.Exceptions;
 using PelroTro.Core.Persistence.Abstraction;
 using PelroTro.Core.Work.Jobs.Abstraction;
-using PelroTro.Interfaces.Logging;
 using PelroTro.Core.Features.Settings;
-using PelroTro.Core.Features.MobileEntries;
-using PelroTro.Core.Features.Login.Entities;
 
 namespace PelroTro.Core.Pages;
 

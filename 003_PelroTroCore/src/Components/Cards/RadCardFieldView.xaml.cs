@@ -64,6 +64,11 @@ public partial class RadListFieldView : VerticalStackLayout
     {
         if (bindable is RadListFieldView view)
         {
+            if (oldValue is INotifyPropertyChanged oldItem)
+                oldItem.PropertyChanged -= view.OnCurrentItemPropertyChanged;
+            if (newValue is INotifyPropertyChanged newItem)
+                newItem.PropertyChanged += view.OnCurrentItemPropertyChanged;
+
             // If items are different types - update field
             if (newValue?.GetType() != oldValue?.GetType())
             {

@@ -1,0 +1,104 @@
+using System.Collections.ObjectModel;
+using System.Globalization;
+using CommunityToolkit.Mvvm.ComponentModel;
+using Microsoft.Maui.Controls;
+using PelroTro.Core.Components;
+using PelroTro.Core.Components.Cards;
+using PelroTro.Core.Features.Tasks;
+using PelroTro.Core.Layouts;
+
+namespace PelroTro.Tests.Core;
+
+public partial class Sale : ObservableObject
+{
+    [ObservableProperty] decimal amount;
+    [ObservableProperty] DateTime soldOn;
+}
+
+public class ControlsTests
+{
+    static List<string> VisibleTexts(IVisualTreeElement view) =>
+        CoreApp.Find<Label>(view).Where(l => l.IsVisible && ((VisualElement)l.Parent).IsVisible).Select(l => l.Text).ToList();
+
+    [Fact]
+    public void BadgesShowTheirLabelAndValue()
+    {
+        CoreApp.Use();
+        var badges = new ObservableCollection<RadBadge>();
+        var list = new RadBadgeList { Badges = badges };
+        badges.Add(new RadBadge("Pending", "3", RadBadge.BadgeTypeIndex.Danger));
+        badges.Add(new RadBadge("Offline", RadBadge.BadgeTypeIndex.Default));
+
+        Assert.Equal(["Pending", "3"], VisibleTexts(badges[0]));
+        Assert.Equal(["Offline"], VisibleTexts(badges[1]));
+        Assert.Equal(badges, CoreApp.Find<RadBadge>(list));
+        Assert.Equal("badge_pending_label", CoreApp.Find<Label>(badges[0])[0].AutomationId);
+        badges.RemoveAt(0);
+        Assert.Equal([badges[0]], CoreApp.Find<RadBadge>(list));
+    }
+
+    [Theory]
+    [InlineData(nameof(Sale.Amount), RadListField.FieldTypeIndex.Number, "N2", "1,234.50")]
+    [InlineData(nameof(Sale.Amount), RadListField.FieldTypeIndex.Currency, "C2", "$1,234.50")]
+    [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.Date, "yyyy-MM-dd", "2024-03-05")]
+    [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.Time, "HH:mm", "14:30")]
+    [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.DateTime, "%", "3/5/2024 2:30:00\u202FPM")]
+    public void ListFieldViewShowsTheItemsValueInItsFormat(string fieldName, RadListField.FieldTypeIndex fieldType, string format, string shown)
+    {
+        CoreApp.Use();
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+        var sale = new Sale { Amount = 1234.5m, SoldOn = new DateTime(2024, 3, 5, 14, 30, 0) };
+        var view = new RadListFieldView { BindingContext = new RadListField { FieldName = fieldName, Label = "Sale", FieldType = fieldType, Format = format } };
+        view.CurrentItem = sale;
+        Assert.Equal(["Sale", shown], VisibleTexts(view));
+    }
+
+    [Fact]
+    public void ListFieldViewFollowsItsItemsChanges()
+    {
+        CoreApp.Use();
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+        var sale = new Sale { Amount = 1 };
+        var view = new RadListFieldView { BindingContext = new RadListField { FieldName = nameof(Sale.Amount), Format = "N1" } };
+        view.CurrentItem = sale;
+        sale.Amount = 2;
+        Assert.Equal(["2.0"], VisibleTexts(view));
+    }
+
+    [Fact]
+    public void FlowLayoutPutsEachVisibleItemInItsOwnColumn()
+    {
+        CoreApp.Use();
+        var items = new ObservableCollection<object> { "a", "b", "c" };
+        var flow = new RadFlowLayout { ItemTemplate = new DataTemplate(() => { var l = new Label(); l.SetBinding(Label.TextProperty, "."); return l; }), ItemsSource = items };
+        string Columns() => string.Join(" ", CoreApp.Find<Label>(flow).Where(l => l.IsVisible).Select(l => $"{l.Text}{Grid.GetColumn(l)}"));
+
+        Assert.Equal("a0 b1 c2", Columns());
+        items.Add("d");
+        Assert.Equal("a0 b1 c2 d3", Columns());
+        CoreApp.Find<Label>(flow)[1].IsVisible = false;
+        Assert.Equal("a0 c1 d2", Columns());
+        flow.AlignItems = RadFlowLayout.FlowAlignItems.Stretch;
+        Assert.All(((Grid)flow.Content).ColumnDefinitions, c => Assert.True(c.Width.IsStar));
+    }
+
+    [Fact]
+    public async Task PeriodicTimerTicksWithoutOverlapUntilStopped()
+    {
+        using var timer = new RadPeriodicTimer();
+        int ticks = 0, running = 0, overlapped = 0;
+        timer.Start(TimeSpan.FromMilliseconds(10), async () =>
+        {
+            if (Interlocked.Increment(ref running) > 1) overlapped++;
+            await Task.Delay(30);
+            Interlocked.Decrement(ref running);
+            Interlocked.Increment(ref ticks);
+        });
+        while (ticks < 3) await Task.Delay(10);
+        timer.Stop();
+        await Task.Delay(50);
+        var stopped = ticks;
+        await Task.Delay(100);
+        Assert.Equal((stopped, 0), (ticks, overlapped));
+    }
+}
