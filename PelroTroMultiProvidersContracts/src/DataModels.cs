@@ -28,6 +28,25 @@ namespace PelroTro.Multi.Providers.DataModels
     public class PackType : MasterDataModel { }
     public class LocationColumn : MasterDataModel { }
     public class LocationHeight : MasterDataModel { }
+    public class ItemBrand : MasterDataModel { }
+    public class FruitLabel : MasterDataModel { }
+
+    public class Product : MasterDataModel
+    {
+        public double TCE { get; set; }
+        public double SpecWeight { get; set; }
+        public int ProduceId { get; set; }
+        public int VarietyId { get; set; }
+        public int ProductColourId { get; set; }
+        public int GradeId { get; set; }
+        public int ProductSizeId { get; set; }
+        public int HandlingUnitId { get; set; }
+        public int PackTypeId { get; set; }
+        public int BrandId { get; set; }
+        public int ItemBrandId { get; set; }
+        public int FruitLabelId { get; set; }
+        public int DefaultOrderFacilityId { get; set; }
+    }
 
     public class PalletType : MasterDataModel
     {

@@ -12,6 +12,18 @@ namespace PelroTro.Multi.Providers.Contracts.Packing
         Task<RadResult<IEnumerable<Packrun>>> GetPackruns(int facilityId);
         Task<PrintingStationDropDetailModel> GetPrintingStationDropDetails(int printingStationId, int graderId);
         Task<RadResult> RequestPrintJob(int PackjobId, int QuantityToPrint, decimal PackWeight, int palletTypeId);
+
+        // Offered by some providers only; the others keep these defaults.
+        Task<RadResult<Pallet>> LoadBinToPartTip(string binNumber, bool isNFCEnabled) => throw new NotSupportedException();
+        Task<RadResult> UntipBin(int packrunId, List<int> bins) => throw new NotSupportedException();
+        Task<RadResult> TipPartPallet(string palletNumber, int totalPacks, List<string> packsToTip, int packrunId, bool isMixedBatch) => throw new NotSupportedException();
+        Task<RadResult> TipPartBin(string binNumber, double totalWeight, double weightToTip, int packrunId, bool isMixedBatch) => throw new NotSupportedException();
+        Task<RadResult<IEnumerable<BinFillPackJob>>> GetProductForPackrunByPrintingStationIds(int packrunId, int palletTypeId, int printStationId) => throw new NotSupportedException();
+        Task<RadResult<IEnumerable<BinFillPackJob>>> GetProductsForPackrun(int packrunId, int palletTypeId) => throw new NotSupportedException();
+        Task<RadResult<IEnumerable<Pallets.Models.PalletEnquiryResult>>> CreatePacksAndPalletise(int packrunId, int palletTypeId, int packJobId, double weightToAdd, string palletNumber, string reference, bool isMixedMaterial) => throw new NotSupportedException();
+        Task<RadResult> AdjustWeight(int packId, decimal weight) => throw new NotSupportedException();
+        Task<RadResult> DeletePack(string packNumber) => throw new NotSupportedException();
+        Task<RadResult> PrintInnerLabels(int PackjobId, bool PrintSingle) => throw new NotSupportedException();
     }
 }
 
@@ -128,5 +140,50 @@ namespace PelroTro.Multi.Providers.Contracts.Packing.Models
     public class LabelType
     {
         public string Code { get; set; }
+    }
+
+    /// <summary>
+    /// A product a packrun can pack into bins, with its pack job, pallet type and drop area.
+    /// </summary>
+    public class BinFillPackJob
+    {
+        public int Id { get; set; }
+        public string Code { get; set; }
+        public string Description { get; set; }
+        public int ProduceId { get; set; }
+        public int VarietyId { get; set; }
+        public int ProductColourId { get; set; }
+        public int GradeId { get; set; }
+        public int ProductSizeId { get; set; }
+        public int HandlingUnitId { get; set; }
+        public int PackTypeId { get; set; }
+        public int BrandId { get; set; }
+        public int ItemBrandId { get; set; }
+        public int FruitLabelId { get; set; }
+        public int DefaultOrderFacilityId { get; set; }
+        public int PackjobToPrintinstationAreaId { get; set; }
+        public string AreaProduct { get; set; }
+        public PackJob PackJob { get; set; }
+        public PalletType PalletType { get; set; }
+        public PrintingStationArea PrintingStationArea { get; set; }
+        public double? PackJobDistancePerBin { get; set; }
+        public double? TCE { get; set; }
+        public double? SpecWeight { get; set; }
+        public double? PackJobWeight { get; set; }
+        public Packrun Packrun { get; set; }
+    }
+
+    public class PackJob
+    {
+        public int Id { get; set; }
+        public decimal DistancePerBin { get; set; }
+        public decimal Weight { get; set; }
+        public Packrun Packrun { get; set; }
+    }
+
+    public class PrintingStationArea
+    {
+        public int Id { get; set; }
+        public string Description { get; set; }
     }
 }

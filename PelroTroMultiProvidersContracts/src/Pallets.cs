@@ -12,6 +12,16 @@ namespace PelroTro.Multi.Providers.Contracts.Pallets
         Task<RadResult<PalletEnquiryResult>> ScanPacksToPallet(int palletId, string palletNumber, string packNumber, bool isAddingPack, bool isAllowMixedMaterials);
         Task<RadResult<ICollection<TransactionDetailItem>>> GetTransactionDetails(int palletId, int transactionHeaderId);
         Task<RadResult<PalletEnquiryResult>> MovePacksToPalletByProduct(string sourcePalletNumber, string destinationPalletNumber, string productDescription, int quantity, bool allowMixedMaterials, string reference);
+
+        // Offered by some providers only; the others keep these defaults.
+        Task<RadResult> WastePacks(string palletNumber) => throw new NotSupportedException();
+        Task<RadResult> DowngradePacks(string palletNumber) => throw new NotSupportedException();
+        Task<RadResult> ChangePalletType(List<int> palletIds, int palletTypeId) => throw new NotSupportedException();
+        Task<RadResult<PalletWeightModel>> GetPalletForPalletWeight(string palletNumber) => throw new NotSupportedException();
+        Task<RadResult<PalletWeightModel>> UpdatePalletWeight(string palletNumber, double weight) => throw new NotSupportedException();
+        Task<RadResult<PalletTempModel>> GetPalletForPalletTemp(string palletNumber) => throw new NotSupportedException();
+        Task<RadResult<PalletTempModel>> GetTempsForHarvestEvent(string palletNumber) => throw new NotSupportedException();
+        Task<RadResult<PalletTempModel>> UpdatePalletTemps(string palletNumber, List<int> tempIds, List<double> tempValues) => throw new NotSupportedException();
     }
 }
 
@@ -171,5 +181,28 @@ namespace PelroTro.Multi.Providers.Contracts.Pallets.Models
         public int Id { get; set; }
         public string Code { get; set; }
         public string Description { get; set; }
+    }
+
+    /// <summary>
+    /// A pallet's weight; ErrorMessage is set when the server refused the pallet.
+    /// </summary>
+    public class PalletWeightModel
+    {
+        public string PalletNumber { get; set; }
+        public string Product { get; set; }
+        public double Weight { get; set; }
+        public string ErrorMessage { get; set; }
+    }
+
+    /// <summary>
+    /// A pallet's temperatures: TempValues[i] is the reading of temperature type TempTypeIds[i].
+    /// </summary>
+    public class PalletTempModel
+    {
+        public string PalletNumber { get; set; }
+        public string Product { get; set; }
+        public string ErrorMessage { get; set; }
+        public List<int> TempTypeIds { get; set; }
+        public List<double> TempValues { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using System = global::System;
 
 namespace PelroTro.Multi.Providers.VeltaTix.ApiClient
 {

@@ -1,5 +1,6 @@
 using PelroTro.Multi.Providers.Contracts.MasterData;
 using PelroTro.Multi.Providers.DataModels;
+using PrintingStation = PelroTro.Multi.Providers.DataModels.PrintingStation;
 using PelroTro.Multi.Providers.VeltaTix.ApiClient;
 using PelroTro.Interfaces.Models;
 using System;

@@ -148,7 +148,7 @@ internal class PackingClient(): VeltaTixProviderClient(), IPackingClient
             if (result == null || result._Response == null)
             {
                 response.Success = false;
-                response.Message = "Getting tipped bins failed.";
+                response.Message = "Untipping bins failed.";
                 return response;
             }
             // Server-side failure reaches the caller through _Result and _ErrorMessage; nothing is

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using PelroTro.Interfaces;
 using PelroTro.Interfaces.Models;
 using PelroTro.Multi.Providers.VeltaTix.Extensions;
-using PelroTro.Interfaces.Services;
 using PelroTro.Multi.Providers.Contracts.Pallets;
 using PelroTro.Multi.Providers.Contracts.Pallets.Models;
 using PelroTro.Multi.Providers.VeltaTix.ApiClient;

@@ -4,8 +4,6 @@ using PelroTro.Multi.Providers.Contracts;
 using PelroTro.Multi.Providers.Contracts.Printing;
 using PelroTro.Multi.Providers.Contracts.Printing.Model;
 using PelroTro.Multi.Providers.Contracts.Printing.Requests;
-using PelroTro.Multi.Providers.Contracts.Printing.Response;
-using PelroTro.Multi.Providers.Contracts.Printing.Services;
 using PelroTro.Multi.Providers.VeltaTix.ApiClient;
 using PelroTro.Multi.Providers.VeltaTix.Extensions;
 using Microsoft.Maui.Devices;
@@ -229,7 +227,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
                 var request = new MobileRequestModel();
                 request.FromBaseRequest(apiRequest);
 
-                var response = await SendAsync(client.MobilePrinting_GetPalletCardFormatsAsync, request);
+                var response = await SendAsync(client.MobilePrinting_GetPrintersAsync, request);
                 response.ThrowIfError();
 
                 var data = response.GetResponse();
@@ -242,7 +240,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
 
                 result.Response = data
                     .Where(w => w.DeletedDate == RadConstants.EmptyDateTime)
-                    .Select(s => new LookupItemModel(s.Id ?? 0, s.PalletCardFormatCode, s.PalletCardFormatCode))
+                    .Select(s => new LookupItemModel(s.Id ?? 0, s.PrinterCode, s.PrinterCode))
                     .ToList();
             }
             catch (Exception ex)
