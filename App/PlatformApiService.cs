@@ -1,5 +1,5 @@
 using Microsoft.Maui.Networking;
-using Microsoft.Maui.Storage;
+using PelroTro.Core.Features.Settings;
 using PelroTro.Platform.ApiClient.Exceptions;
 using PelroTro.Platform.ApiClient.Interfaces;
 
@@ -7,19 +7,13 @@ namespace PelroTro.App;
 
 /// <summary>
 /// The program's IPlatformApiService: one HttpClient shared by the platform clients, addressed at
-/// the platform server the PlatformApiUrl preference names; connectivity as the device reports it.
+/// the server address the user entered (CoreSettings.ApiUrl, read on each use, so a changed
+/// address gets a new client); connectivity as the device reports it.
 /// </summary>
 public class PlatformApiService : IPlatformApiService
 {
-    public const string ApiUrlKey = "PlatformApiUrl";
-
-    readonly HttpClient httpClient = new();
-
-    public PlatformApiService()
-    {
-        var apiUrl = Preferences.Default.Get(ApiUrlKey, "");
-        if (!string.IsNullOrEmpty(apiUrl)) httpClient.BaseAddress = new Uri(apiUrl.TrimEnd('/') + "/");
-    }
+    HttpClient? httpClient;
+    string? apiUrl;
 
     public void CheckInternetAccess()
     {
@@ -28,5 +22,14 @@ public class PlatformApiService : IPlatformApiService
 
     public bool IsConnected() => Connectivity.Current.NetworkAccess == NetworkAccess.Internet;
 
-    public HttpClient GetHttpClient() => httpClient;
+    public HttpClient GetHttpClient()
+    {
+        if (httpClient == null || apiUrl != CoreSettings.ApiUrl)
+        {
+            apiUrl = CoreSettings.ApiUrl;
+            httpClient = new HttpClient();
+            if (!string.IsNullOrEmpty(apiUrl)) httpClient.BaseAddress = new Uri(apiUrl.TrimEnd('/') + "/");
+        }
+        return httpClient;
+    }
 }

@@ -5,6 +5,7 @@ using Microsoft.Maui.Hosting;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 using PelroTro.App;
+using PelroTro.Core.Features.Settings;
 using PelroTro.Core.Persistence;
 using PelroTro.Core.Persistence.Databases;
 using PelroTro.Platform.ApiClient.Extensions;
@@ -31,7 +32,7 @@ public abstract class PlatformTestBase : IAsyncLifetime
     {
         Server = server;
         if (app != null) return;
-        Preferences.Default.Set(PlatformApiService.ApiUrlKey, server.Address + "platform");
+        CoreSettings.ApiUrl = server.Address + "platform";
         var builder = MauiApp.CreateBuilder();
         builder.AddPersistence(typeof(MobileDbContext), typeof(TestMigrator));
         builder.Services.AddPlatformApiClientServices();

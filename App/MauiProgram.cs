@@ -1,0 +1,63 @@
+using PelroTro.Core.Features.Home;
+using PelroTro.Core.Features.JobsViewer;
+using PelroTro.Core.Features.JobsViewer.ViewModels;
+using PelroTro.Core.Features.Login;
+using PelroTro.Core.Features.Settings;
+using PelroTro.Core.Pages;
+using PelroTro.Core.Persistence;
+using PelroTro.Core.Services.Navigation;
+using PelroTro.Core.Work;
+using PelroTro.Core.Work.Jobs.Abstraction;
+using PelroTro.Core.Work.Jobs.Registry;
+using PelroTro.Inspect.ApiClient;
+using PelroTro.Inspect.ApiClient.Interfaces;
+using PelroTro.Inspect.Models.DataModels;
+using PelroTro.Interfaces;
+using PelroTro.Multi.Providers.CallaRa.Extensions;
+using PelroTro.Multi.Providers.Interfaces;
+using PelroTro.Platform.ApiClient.Extensions;
+using PelroTro.Platform.ApiClient.Interfaces;
+using PelroTro.Platform.Localization;
+using PelroTro.Platform.Localization.Interfaces;
+using PelroTro.Platform.Models.DataModels;
+
+namespace PelroTro.App;
+
+public static class MauiProgram
+{
+    public static MauiApp CreateMauiApp()
+    {
+        var builder = MauiApp.CreateBuilder();
+        builder.UseMauiApp<App>();
+        builder.AddPersistence(typeof(MobileDbContext), typeof(AppDbMigrator));
+        // SetupDatabases makes tables for the entities of loaded assemblies only: load the model
+        // parts that no code has used yet when MainPage sets the databases up.
+        _ = new[] { typeof(InspectEvent).Assembly, typeof(TranslationLanguage).Assembly };
+        // The program defines no job of its own.
+        builder.AddJobs(new JobsOptions { Jobs = [] });
+
+        var services = builder.Services;
+        foreach (var type in typeof(MainPage).Assembly.GetTypes().Where(t => typeof(ITransientService).IsAssignableFrom(t) && !t.IsAbstract))
+            services.AddTransient(type);
+        services.AddTransient<ErrorPage>();
+        services.AddTransient<JobsViewerViewModel>();
+        services.AddTransient<JobsViewerPage>();
+        services.AddTransient<ResetApiPage>();
+        services.AddTransient<LoginPage>();
+        services.AddTransient<HomePage>();
+        services.AddSingleton<IRadNavigator, RadNavigator>();
+        services.AddSingleton<ILoginHandler, LoginHandler>();
+
+        services.AddSingleton<IInspectHttpFactory, InspectHttpFactory>();
+        services.AddInspectApiClientServices();
+        services.AddSingleton<IProviderServiceHelper, ProviderServiceHelper>();
+        services.AddCallaRaProvider();
+        services.AddSingleton<IPlatformApiService, PlatformApiService>();
+        services.AddPlatformApiClientServices();
+
+        var app = builder.Build();
+        JobRegistry.Setup(app.Services);
+        RadLocalizer.Default = new PlatformLocalizer(app.Services.GetRequiredService<IPlatformLocalizerService>());
+        return app;
+    }
+}

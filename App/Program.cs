@@ -1,0 +1,59 @@
+using PelroTro.Core.Features.Settings;
+using PelroTro.Core.Pages;
+using PelroTro.Core.Persistence.Databases;
+
+namespace PelroTro.App;
+
+/// <summary>
+/// The device platform's part of the start, done here for Linux: installs the device stand-in
+/// (stubs/MauiHost) over the app data folder, creates the app and its window as a device does, and
+/// runs the UI thread's dispatcher until the start-up has navigated. There is no screen: it prints
+/// the page the user would now see and the databases it opened. With an API address given and the
+/// server address page shown, it types the address into that page and presses Connect, as a user
+/// would. Options: --data DIR (PELROTRO_DATA, default ./appdata), --api URL (PELROTRO_API).
+/// </summary>
+public static class Program
+{
+    static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+
+    public static int Main(string[] args)
+    {
+        string? Option(string name, string variable)
+        {
+            var i = Array.IndexOf(args, name);
+            return i >= 0 && i + 1 < args.Length ? args[i + 1] : Environment.GetEnvironmentVariable(variable);
+        }
+        var appData = Path.GetFullPath(Option("--data", "PELROTRO_DATA") ?? "appdata");
+        var api = Option("--api", "PELROTRO_API");
+
+        MauiHost.DevicePlatform.Install(appData);
+        var mauiApp = MauiProgram.CreateMauiApp();
+        var shell = (Shell)((Window)mauiApp.Services.GetRequiredService<IApplication>().CreateWindow(null)).Page!;
+        var dispatcher = MauiHost.DevicePlatform.Dispatcher;
+        Page Shown() => shell.Navigation.ModalStack.LastOrDefault() ?? shell.CurrentPage;
+        List<string> Texts(Page page) => page.GetVisualTreeDescendants().OfType<Label>().Where(l => l.IsVisible && !string.IsNullOrEmpty(l.Text)).Select(l => l.Text).ToList();
+
+        var navigated = dispatcher.Run(() => Shown() is not MainPage, Timeout);
+        if (navigated && api != null && Shown() is ResetApiPage page)
+        {
+            var texts = Texts(page);
+            page.GetVisualTreeDescendants().OfType<Entry>().Single().Text = api;
+            ((IButton)page.GetVisualTreeDescendants().OfType<Button>().Single()).Clicked();
+            // Until the page moves on, or shows why it refused the address.
+            dispatcher.Run(() => Shown() != page || !Texts(page).SequenceEqual(texts), Timeout);
+        }
+
+        var db = mauiApp.Services.GetRequiredService<DbConnector>();
+        foreach (var connection in new[] { db.Connection, db.SecureConnection })
+        {
+            var tables = connection.QueryScalars<string>("SELECT name FROM sqlite_master WHERE type = 'table' ORDER BY name");
+            Console.WriteLine($"Database {connection.DatabasePath}: {tables.Count} tables ({string.Join(", ", tables)})");
+        }
+        var shown = Shown();
+        Console.WriteLine($"Page: {shown.GetType().Name} \"{shown.Title}\"");
+        foreach (var text in Texts(shown))
+            Console.WriteLine("  " + text);
+        if (!navigated) Console.WriteLine($"The start did not navigate within {Timeout.TotalSeconds} s.");
+        return navigated ? 0 : 1;
+    }
+}
