@@ -15,6 +15,7 @@ using PelroTro.Inspect.Models.DataModels;
 using PelroTro.Interfaces;
 using PelroTro.Multi.Providers.CallaRa.Extensions;
 using PelroTro.Multi.Providers.Interfaces;
+using PelroTro.Multi.Providers.VeltaTix.Extensions;
 using PelroTro.Platform.ApiClient.Extensions;
 using PelroTro.Platform.ApiClient.Interfaces;
 using PelroTro.Platform.Localization;
@@ -37,6 +38,7 @@ public static class MauiProgram
         builder.AddJobs(new JobsOptions { Jobs = [] });
 
         var services = builder.Services;
+        // The core classes marked ITransientService: MainPage and the dialogs.
         foreach (var type in typeof(MainPage).Assembly.GetTypes().Where(t => typeof(ITransientService).IsAssignableFrom(t) && !t.IsAbstract))
             services.AddTransient(type);
         services.AddTransient<ErrorPage>();
@@ -52,6 +54,7 @@ public static class MauiProgram
         services.AddInspectApiClientServices();
         services.AddSingleton<IProviderServiceHelper, ProviderServiceHelper>();
         services.AddCallaRaProvider();
+        services.AddVeltaTixProvider();
         services.AddSingleton<IPlatformApiService, PlatformApiService>();
         services.AddPlatformApiClientServices();
 
