@@ -21,7 +21,7 @@ public class ControlsTests
         CoreApp.Find<Label>(view).Where(l => l.IsVisible && ((VisualElement)l.Parent).IsVisible).Select(l => l.Text).ToList();
 
     [Fact]
-    public void BadgesShowTheirLabelAndValue()
+    public void Badges_show_their_label_and_value()
     {
         CoreApp.Use();
         var badges = new ObservableCollection<RadBadge>();
@@ -47,7 +47,7 @@ public class ControlsTests
     [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.Date, "yyyy-MM-dd", "2024-03-05")]
     [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.Time, "HH:mm", "14:30")]
     [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.DateTime, "%", "3/5/2024 2:30:00\u202FPM")]
-    public void ListFieldViewShowsTheItemsValueInItsFormat(string fieldName, RadListField.FieldTypeIndex fieldType, string format, string shown)
+    public void ListFieldView_shows_the_items_value_in_its_format(string fieldName, RadListField.FieldTypeIndex fieldType, string format, string shown)
     {
         CoreApp.Use();
         CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
@@ -58,7 +58,7 @@ public class ControlsTests
     }
 
     [Fact]
-    public void ListFieldViewFollowsItsItemsChanges()
+    public void ListFieldView_follows_its_items_changes()
     {
         CoreApp.Use();
         CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
@@ -70,7 +70,7 @@ public class ControlsTests
     }
 
     [Fact]
-    public void FlowLayoutPutsEachVisibleItemInItsOwnColumn()
+    public void FlowLayout_puts_each_visible_item_in_its_own_column()
     {
         CoreApp.Use();
         var items = new ObservableCollection<object> { "a", "b", "c" };
@@ -87,7 +87,7 @@ public class ControlsTests
     }
 
     [Fact]
-    public async Task PeriodicTimerTicksWithoutOverlapUntilStopped()
+    public async Task PeriodicTimer_ticks_without_overlap_until_stopped()
     {
         using var timer = new RadPeriodicTimer();
         int ticks = 0, running = 0, overlapped = 0;

@@ -29,7 +29,7 @@ public class ViewerJob : JobBase<List<string>>
 public class JobsViewerTests
 {
     [Fact]
-    public async Task JobsViewerListsAJobsItemsProcessesAndResolvesThem()
+    public async Task JobsViewer_lists_a_jobs_items_processes_and_resolves_them()
     {
         var shell = CoreApp.Use();
         var builder = MauiApp.CreateBuilder();

@@ -26,7 +26,7 @@ public class PagesAndDialogsTests
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
-    public void ErrorPageShowsTitleMessageAndStackTraceFromItsQuery(bool debug)
+    public void ErrorPage_shows_title_message_and_stack_trace_from_its_query(bool debug)
     {
         CoreApp.Use();
         ErrorPage.EnableDebugInfo = debug;
@@ -45,7 +45,7 @@ public class PagesAndDialogsTests
     static Label Close(Element dialog) => CoreApp.Find<Label>((IVisualTreeElement)dialog).Single(l => l.Text == "✕");
 
     [Fact]
-    public async Task PasswordDialogReturnsTheTypedPasswordOrCancelled()
+    public async Task Password_dialog_returns_the_typed_password_or_cancelled()
     {
         var shell = CoreApp.Use();
         var dialog = new RadPasswordDialog(new RadPasswordDialogParameters { Title = "Confirm" });
@@ -63,7 +63,7 @@ public class PagesAndDialogsTests
     }
 
     [Fact]
-    public async Task InfoDialogShowsItsMessageUntilItsButtonIsPressed()
+    public async Task Info_dialog_shows_its_message_until_its_button_is_pressed()
     {
         var shell = CoreApp.Use();
         var navigator = new RadNavigator(new ServiceCollection().BuildServiceProvider());
@@ -80,7 +80,7 @@ public class PagesAndDialogsTests
     }
 
     [Fact]
-    public async Task AppInfoDialogShowsTheAppsFieldsAndClosesWithNoResponse()
+    public async Task AppInfoDialog_shows_the_apps_fields_and_closes_with_no_response()
     {
         var shell = CoreApp.Use();
         var info = new RadAppInfo { ApplicationName = "PelroTro", Version = "1.2", Fields = [new RadAppInfoField { Label = "Device", Value = "Linux" }] };

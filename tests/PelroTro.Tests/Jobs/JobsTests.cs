@@ -58,7 +58,7 @@ public class JobsTests
         App.Services.GetRequiredService<DbConnector>().TableAsync<JobItem>().Where(j => j.Identifier == identifier).ToListAsync();
 
     [Fact]
-    public async Task ScheduledJobsRunAndRecordTheirItems()
+    public async Task Scheduled_jobs_run_and_record_their_items()
     {
         var queued = 0;
         var processed = new List<string>();
@@ -85,7 +85,7 @@ public class JobsTests
     }
 
     [Fact]
-    public async Task OfflineJobsWaitAndARequestProcessesOnlyItsJob()
+    public async Task Offline_jobs_wait_and_a_request_processes_only_its_job()
     {
         var manager = IJobManager.Current;
         var pending = await manager.GetPendingCountAsync();
@@ -110,7 +110,7 @@ public class JobsTests
     }
 
     [Fact]
-    public async Task ARepeatedRequestRunsThePendingRowOfItsOwnJob()
+    public async Task A_repeated_request_runs_the_pending_row_of_its_own_job()
     {
         var manager = IJobManager.Current;
         await manager.ScheduleJob<SyncJob>(new JobRequest("d"));
@@ -124,14 +124,14 @@ public class JobsTests
     }
 
     [Fact]
-    public async Task AJobWithoutAResultFailsInBothForms()
+    public async Task A_job_without_a_result_fails_in_both_forms()
     {
         Assert.Equal(JobResult.JobResultType.Failed, (await IJobManager.Current.ScheduleJob<SyncJob>(new JobRequest("none-1"))).Type);
         Assert.False((await IJobManager.Current.ScheduleJob<SyncJob, List<string>>(new JobRequest("none-2"))).Ok);
     }
 
     [Fact]
-    public async Task JobsMustBeRegisteredOnceById()
+    public async Task Jobs_must_be_registered_once_by_id()
     {
         JobsOptions.Current = new JobsOptions { Jobs = [typeof(DuplicateJob)] };
         Assert.Contains("already registered", Assert.Throws<ArgumentException>(() => JobRegistry.Setup(App.Services)).Message);
