@@ -16,8 +16,17 @@ namespace PelroTro.Multi.Providers.Services
 
         public IProviderServiceHelper Helper { get; set; }
 
+        /// <summary>
+        /// Every call made on it carries the current bearer token, whether or not it goes through
+        /// SendAsync.
+        /// </summary>
         protected HttpClient GetHttpClient()
-            => httpClient ??= new HttpClient { BaseAddress = new Uri(Helper.GetBaseAddress(Provider).TrimEnd('/') + "/") };
+        {
+            httpClient ??= new HttpClient { BaseAddress = new Uri(Helper.GetBaseAddress(Provider).TrimEnd('/') + "/") };
+            var token = Helper.GetToken(Provider);
+            httpClient.DefaultRequestHeaders.Authorization = string.IsNullOrEmpty(token) ? null : new AuthenticationHeaderValue("Bearer", token);
+            return httpClient;
+        }
 
         protected virtual void PrepareRequest(object request)
         {
@@ -33,8 +42,9 @@ namespace PelroTro.Multi.Providers.Services
         /// </summary>
         protected async Task<RadResult<T>> SendAsync<T>(Func<Task<T>> call, bool withToken = true)
         {
-            var token = withToken ? Helper.GetToken(Provider) : null;
-            GetHttpClient().DefaultRequestHeaders.Authorization = string.IsNullOrEmpty(token) ? null : new AuthenticationHeaderValue("Bearer", token);
+            var client = GetHttpClient();
+            if (!withToken)
+                client.DefaultRequestHeaders.Authorization = null;
             try
             {
                 return ProcessResponse(await call());

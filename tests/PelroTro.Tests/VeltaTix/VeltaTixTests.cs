@@ -137,6 +137,7 @@ public class VeltaTixTests : IClassFixture<StandInServer>
         var pack = Assert.Single(pallet.Packs);
         Assert.Equal(("K1", "Grower", 18.5, new DateTime(2099, 12, 31)), (pack.PackNumber, pack.SupplierDescription, pack.Weight, pack.PackedOn));
         Assert.Empty(pallet.Transactions);
+        Assert.Equal("Bearer tok", (await server.Requests()).Single().Headers["Authorization"]);
         var body = await Sent("MobilePallet/GetPalletForEnquiry");
         Assert.Equal(("P12", false, true), ((string?)Param(body, "PalletNumber"), (bool?)Param(body, "IncludeTransactions"), (bool?)Param(body, "IncludePacks")));
         Assert.Equal((Environment.MachineName, 5), ((string?)body["_DeviceName"], (int?)body["_AppUserId"]));
