@@ -38,9 +38,7 @@ public static class MauiProgram
         builder.AddJobs(new JobsOptions { Jobs = [] });
 
         var services = builder.Services;
-        // The core classes marked ITransientService: MainPage and the dialogs.
-        foreach (var type in typeof(MainPage).Assembly.GetTypes().Where(t => typeof(ITransientService).IsAssignableFrom(t) && !t.IsAbstract))
-            services.AddTransient(type);
+        services.AddTransient<MainPage>();
         services.AddTransient<ErrorPage>();
         services.AddTransient<JobsViewerViewModel>();
         services.AddTransient<JobsViewerPage>();

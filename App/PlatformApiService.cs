@@ -6,14 +6,12 @@ using PelroTro.Platform.ApiClient.Interfaces;
 namespace PelroTro.App;
 
 /// <summary>
-/// The program's IPlatformApiService: one HttpClient shared by the platform clients, addressed at
-/// the server address the user entered (CoreSettings.ApiUrl, read on each use, so a changed
-/// address gets a new client); connectivity as the device reports it.
+/// The program's IPlatformApiService: a new HttpClient for each caller (the report client disposes
+/// its own), addressed at the server address the user entered (CoreSettings.ApiUrl); connectivity
+/// as the device reports it.
 /// </summary>
 public class PlatformApiService : IPlatformApiService
 {
-    HttpClient? httpClient;
-    string? apiUrl;
 
     public void CheckInternetAccess()
     {
@@ -24,12 +22,8 @@ public class PlatformApiService : IPlatformApiService
 
     public HttpClient GetHttpClient()
     {
-        if (httpClient == null || apiUrl != CoreSettings.ApiUrl)
-        {
-            apiUrl = CoreSettings.ApiUrl;
-            httpClient = new HttpClient();
-            if (!string.IsNullOrEmpty(apiUrl)) httpClient.BaseAddress = new Uri(apiUrl.TrimEnd('/') + "/");
-        }
+        var httpClient = new HttpClient();
+        if (!string.IsNullOrEmpty(CoreSettings.ApiUrl)) httpClient.BaseAddress = new Uri(CoreSettings.ApiUrl.TrimEnd('/') + "/");
         return httpClient;
     }
 }

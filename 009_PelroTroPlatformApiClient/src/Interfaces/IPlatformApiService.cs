@@ -1,8 +1,8 @@
 namespace PelroTro.Platform.ApiClient.Interfaces;
 
 /// <summary>
-/// Supplied by the host program: the shared HttpClient whose BaseAddress is the platform server,
-/// and the device's connectivity.
+/// Supplied by the host program: an HttpClient whose BaseAddress is the platform server, and the
+/// device's connectivity.
 /// </summary>
 public interface IPlatformApiService
 {

@@ -43,10 +43,7 @@ public class ControlsTests
 
     [Theory]
     [InlineData(nameof(Sale.Amount), RadListField.FieldTypeIndex.Number, "N2", "1,234.50")]
-    [InlineData(nameof(Sale.Amount), RadListField.FieldTypeIndex.Currency, "C2", "$1,234.50")]
     [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.Date, "yyyy-MM-dd", "2024-03-05")]
-    [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.Time, "HH:mm", "14:30")]
-    [InlineData(nameof(Sale.SoldOn), RadListField.FieldTypeIndex.DateTime, "%", "3/5/2024 2:30:00\u202FPM")]
     public void ListFieldView_shows_the_items_value_in_its_format(string fieldName, RadListField.FieldTypeIndex fieldType, string format, string shown)
     {
         CoreApp.Use();

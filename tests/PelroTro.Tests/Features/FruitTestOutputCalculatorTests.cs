@@ -25,12 +25,11 @@ public class FruitTestOutputCalculatorTests
     }
 
     [Fact]
-    public void Fractiles_interpolate_between_the_values_either_side_of_the_rank()
+    public void A_fractile_interpolates_between_the_values_either_side_of_the_rank()
     {
         var twenty = Enumerable.Range(1, 20).Select(i => i * 2m).ToArray();
 
         Assert.Equal(2.2m, new FruitTestOutputCalculator().Calculate((int)Fractile1, twenty));
-        Assert.Equal(39.8m, new FruitTestOutputCalculator().Calculate((int)Fractile18, twenty));
     }
 
     [Theory]

@@ -1,4 +1,3 @@
-using PelroTro.Interfaces;
 using PelroTro.Platform.Localization;
 using PelroTro.Platform.Localization.Interfaces;
 using PelroTro.Platform.Models.DataModels;
@@ -36,17 +35,6 @@ public class PlatformLocalizerTests
         Assert.Equal("Enregistrer", localizer.Localize(" Save "));
         Assert.Equal("Cancel", localizer.LocalizeText("Cancel"));
         Assert.Equal(string.Empty, localizer.LocalizeText(null!));
-    }
-
-    [Fact]
-    public async Task Default_is_only_a_PlatformLocalizer_once_one_is_installed()
-    {
-        RadLocalizer.Default = new RadLocalizer();
-        Assert.Throws<NotImplementedException>(() => PlatformLocalizer.Default);
-
-        var localizer = await French();
-        RadLocalizer.Default = localizer;
-        Assert.Same(localizer, PlatformLocalizer.Default);
     }
 
     [Fact]

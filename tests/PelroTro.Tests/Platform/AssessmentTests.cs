@@ -163,7 +163,7 @@ public class AssessmentTests(StandInServer server) : PlatformTestBase(server)
     }
 
     [Fact]
-    public async Task A_report_downloads_after_other_calls_and_leaves_the_shared_client_usable()
+    public async Task A_report_downloads_between_other_calls()
     {
         await Reply("GET", "Auth/Permissions", new { uiPermissions = new[] { "quality" } });
         await Reply("GET", "AssessmentReport/GetAssessmentReport", Ok(new { assessmentId = 100, name = "A100.pdf", contentType = "application/pdf", content = "JVBE" }));

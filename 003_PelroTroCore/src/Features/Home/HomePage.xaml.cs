@@ -1,11 +1,9 @@
-using PelroTro.Core.Features.JobsViewer;
 using PelroTro.Core.Pages;
-using PelroTro.Core.Services.Navigation;
 
 namespace PelroTro.Core.Features.Home;
 
 /// <summary>
-/// The page after sign-in; it leads to the jobs viewer.
+/// The page after sign-in.
 /// </summary>
 public partial class HomePage : BasePage
 {
@@ -13,6 +11,4 @@ public partial class HomePage : BasePage
     {
         InitializeComponent();
     }
-
-    async void Jobs_Clicked(object? sender, EventArgs e) => await RadNavigator.Current.NavigateToAsync<JobsViewerPage>();
 }

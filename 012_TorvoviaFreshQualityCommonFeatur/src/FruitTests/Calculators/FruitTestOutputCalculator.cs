@@ -64,7 +64,7 @@ public class FruitTestOutputCalculator
 		// Find the two consecutive whole numbers either side of T
 		var index = (int)Math.Truncate(targetRank);
 
-		// Skipped for an empty sample, since the rank then truncates to zero.
+		// Skipped for an empty sample, since index 1 is then past its end.
 		if (index <= values.Length && index > 0)
 		{
 			var valueBelow = values[index - 1];

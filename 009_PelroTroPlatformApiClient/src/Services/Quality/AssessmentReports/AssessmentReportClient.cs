@@ -9,7 +9,7 @@ internal class AssessmentReportClient(IPlatformApiService apiService) : BaseQual
 {
     public async Task<AssessmentReportResult> GetReport(int assessmentId)
     {
-        using var httpClient = new HttpClient { BaseAddress = GetHttpClient().BaseAddress };
+        using var httpClient = GetHttpClient();
         // The report download can take a long time, so the timeout is raised above HttpClient's
         // default of 100 seconds.
         httpClient.Timeout = TimeSpan.FromMinutes(2);
