@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using PelroTro.Core.Features.Home;
 using PelroTro.Core.Features.JobsViewer;
 using PelroTro.Core.Features.JobsViewer.ViewModels;
@@ -21,13 +22,27 @@ using PelroTro.Platform.ApiClient.Interfaces;
 using PelroTro.Platform.Localization;
 using PelroTro.Platform.Localization.Interfaces;
 using PelroTro.Platform.Models.DataModels;
+using SQLite;
 
 namespace PelroTro.App;
 
 public static class MauiProgram
 {
+    /// <summary>
+    /// SQLite with ciphers (SQLite3 Multiple Ciphers) as the whole program's SQLite, so the key
+    /// SecureDbContext gives encrypts secure.db3; a database opened without a key stays plain SQLite.
+    /// sqlite-net sets its own provider in SQLiteConnection's type initializer: that runs first, so
+    /// it does not replace this one. Before any database opens (the tests call it before theirs).
+    /// </summary>
+    public static void UseSqliteWithCiphers()
+    {
+        RuntimeHelpers.RunClassConstructor(typeof(SQLiteConnection).TypeHandle);
+        SQLitePCL.Batteries_V2.Init();
+    }
+
     public static MauiApp CreateMauiApp()
     {
+        UseSqliteWithCiphers();
         var builder = MauiApp.CreateBuilder();
         builder.UseMauiApp<App>();
         builder.AddPersistence(typeof(MobileDbContext), typeof(AppDbMigrator));

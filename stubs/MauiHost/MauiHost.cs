@@ -25,9 +25,9 @@ public static class DevicePlatform
         Directory.CreateDirectory(appDataDirectory);
         Hook(typeof(FileSystem), "SetCurrent", new StandInFileSystem(appDataDirectory));
         Hook(typeof(Preferences), "SetDefault", new StandInPreferences(Path.Combine(appDataDirectory, "preferences.json")));
+        Hook(typeof(SecureStorage), "SetDefault", new StandInSecureStorage(Path.Combine(appDataDirectory, "securestorage.json")));
         if (installed) return;
         installed = true;
-        Hook(typeof(SecureStorage), "SetDefault", new StandInSecureStorage());
         Hook(typeof(Microsoft.Maui.Networking.Connectivity), "SetCurrent", Connectivity);
         Hook(typeof(DeviceInfo), "SetCurrent", new StandInDeviceInfo());
         Hook(typeof(AppInfo), "SetCurrent", new StandInAppInfo());
@@ -48,14 +48,17 @@ class StandInFileSystem(string appData) : IFileSystem
     public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
 }
 
-/// <summary>Kept in memory only: nothing secret is written to disk.</summary>
-class StandInSecureStorage : ISecureStorage
+/// <summary>
+/// Kept in a JSON file in the app data folder, so its values outlive a run as a device's secure
+/// store does (a device also encrypts it; this one does not).
+/// </summary>
+class StandInSecureStorage(string file) : ISecureStorage
 {
-    readonly ConcurrentDictionary<string, string> values = new();
-    public Task<string> GetAsync(string key) => Task.FromResult(values.TryGetValue(key, out var v) ? v : null!);
-    public Task SetAsync(string key, string value) { values[key] = value; return Task.CompletedTask; }
-    public bool Remove(string key) => values.TryRemove(key, out _);
-    public void RemoveAll() => values.Clear();
+    readonly StandInPreferences values = new(file);
+    public Task<string> GetAsync(string key) => Task.FromResult(values.Get<string>(key, null!, null));
+    public Task SetAsync(string key, string value) { values.Set(key, value, null); return Task.CompletedTask; }
+    public bool Remove(string key) { var had = values.ContainsKey(key, null); values.Remove(key, null); return had; }
+    public void RemoveAll() => values.Clear(null);
 }
 
 /// <summary>Settings kept in a JSON file in the app data folder, so they outlive a run as on a device.</summary>

@@ -49,11 +49,14 @@ namespace PelroTro.Core.Persistence.Databases
       var connectionString = new SQLiteConnectionString(dbPath, flags, true, encryptionKey);
 
       ConnectionAsync = new SQLiteAsyncConnection(connectionString);
-      Connection = new SQLiteConnection(connectionString);
 
       // DeviceUser is created here as well as through CreateTables, so it exists even without
       // registration.
       await CreateSensitiveTables();
+
+      // Opened once the file holds its first page: a connection keyed on a new, empty file makes
+      // its own salt, and could not read what another connection wrote there.
+      Connection = new SQLiteConnection(connectionString);
     }
 
     private string GetDatabasePath(string dbName)

@@ -75,6 +75,25 @@ public class PersistenceTests
     }
 
     [Fact]
+    public async Task The_secure_database_is_encrypted_with_the_stored_key_and_refuses_a_reader_without_it()
+    {
+        var first = new SecureDbContext();
+        await first.Connect("secure-new.db3");
+        first.Connection.Insert(new DeviceUser { UserName = "ann", AccessToken = "tok-secure" });
+
+        // The next start: a new secure store over the same app data folder.
+        MauiHost.DevicePlatform.Install(TestHost.AppData);
+        var second = new SecureDbContext();
+        await second.Connect("secure-new.db3");
+        Assert.Contains(second.Connection.Table<DeviceUser>(), u => u.UserName == "ann" && u.AccessToken == "tok-secure");
+
+        var path = Path.Combine(TestHost.AppData, "secure-new.db3");
+        Assert.NotEqual("SQLite format 3"u8.ToArray(), File.ReadAllBytes(path)[..15]);
+        using var withoutKey = new SQLiteConnection(path);
+        Assert.Throws<SQLiteException>(() => withoutKey.Table<DeviceUser>().Count());
+    }
+
+    [Fact]
     public async Task ResetTables_empties_tables_deleted_on_reset_and_keeps_the_others()
     {
         var services = Services();
