@@ -133,9 +133,14 @@ public class StandInDispatcher : IDispatcher
 
     public bool IsDispatchRequired => loopThread != null && Thread.CurrentThread != loopThread;
 
-    public bool Dispatch(Action action)
+    public bool Dispatch(Action action) => Queue(action, always: false);
+
+    /// <summary>Queues the work while the loop runs (from other threads only, unless always), else runs it here.</summary>
+    bool Queue(Action action, bool always)
     {
-        if (IsDispatchRequired) queue.Add(action); else action();
+        lock (queue)
+            if (loopThread != null && (always || Thread.CurrentThread != loopThread)) { queue.Add(action); return true; }
+        action();
         return true;
     }
 
@@ -147,20 +152,33 @@ public class StandInDispatcher : IDispatcher
 
     public IDispatcherTimer CreateTimer() => new StandInTimer(this);
 
-    /// <summary>Runs queued work on this thread, with awaits returning to it, until done() or the timeout.</summary>
+    /// <summary>
+    /// Runs queued work on this thread, with awaits returning to it, until done() or the timeout;
+    /// then runs what is still queued, and work runs where it is dispatched again.
+    /// </summary>
     public bool Run(Func<bool> done, TimeSpan timeout)
     {
+        var previous = SynchronizationContext.Current;
         loopThread = Thread.CurrentThread;
         SynchronizationContext.SetSynchronizationContext(new LoopContext(this));
-        var end = DateTime.UtcNow + timeout;
-        while (!done() && DateTime.UtcNow < end)
-            if (queue.TryTake(out var action, 50)) action();
-        return done();
+        try
+        {
+            var end = DateTime.UtcNow + timeout;
+            while (!done() && DateTime.UtcNow < end)
+                if (queue.TryTake(out var action, 50)) action();
+            return done();
+        }
+        finally
+        {
+            lock (queue) loopThread = null;
+            SynchronizationContext.SetSynchronizationContext(previous);
+            while (queue.TryTake(out var action)) action();
+        }
     }
 
     class LoopContext(StandInDispatcher dispatcher) : SynchronizationContext
     {
-        public override void Post(SendOrPostCallback d, object? state) => dispatcher.queue.Add(() => d(state));
+        public override void Post(SendOrPostCallback d, object? state) => dispatcher.Queue(() => d(state), always: true);
     }
 }
 

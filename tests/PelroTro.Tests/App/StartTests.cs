@@ -20,12 +20,17 @@ namespace PelroTro.Tests.App;
 /// </summary>
 public class StartTests(StandInServer server) : IClassFixture<StandInServer>
 {
-    /// <summary>A start is a new process: MainPage's once-per-process set-up has not run yet.</summary>
+    /// <summary>
+    /// A start is a new process: MainPage's once-per-process set-up has not run yet. The window is
+    /// made on the UI thread, as on a device: what start-up dispatches meanwhile waits for it.
+    /// </summary>
     static (MauiApp, Shell) Start()
     {
         typeof(MainPage).GetField("_isAppInitialized", BindingFlags.Static | BindingFlags.NonPublic)!.SetValue(null, false);
         var app = MauiProgram.CreateMauiApp();
-        return (app, (Shell)((Window)app.Services.GetRequiredService<IApplication>().CreateWindow(null)).Page!);
+        Shell? shell = null;
+        MauiHost.DevicePlatform.Dispatcher.Run(() => (shell ??= (Shell)((Window)app.Services.GetRequiredService<IApplication>().CreateWindow(null)).Page!) != null, TimeSpan.Zero);
+        return (app, shell!);
     }
 
     static async Task<Page> Shown(Shell shell, Func<Page, bool> done)
