@@ -41,7 +41,23 @@ public class LoginHandler(ILoginService loginService, IPlatformApiService platfo
 
     public Task<ResetApiResult> OnResetApi() => Task.FromResult(new ResetApiResult(true));
 
-    public Task<ResetApiResult> OnConnect(string url) => Task.FromResult(platformApiService.IsConnected()
-        ? new ResetApiResult(true)
-        : new ResetApiResult(false, "The device is currently offline."));
+    /// <summary>
+    /// One request to the address itself: any HTTP reply means a server answered there (the
+    /// platform names no status route).
+    /// </summary>
+    public async Task<ResetApiResult> OnConnect(string url)
+    {
+        if (!platformApiService.IsConnected())
+            return new ResetApiResult(false, "The device is currently offline.");
+        try
+        {
+            using var httpClient = platformApiService.GetHttpClient();
+            using var _ = await httpClient.GetAsync(url);
+            return new ResetApiResult(true);
+        }
+        catch (Exception exc) when (exc is HttpRequestException or TaskCanceledException)
+        {
+            return new ResetApiResult(false, $"The server at {url} could not be reached.");
+        }
+    }
 }

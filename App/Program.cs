@@ -1,3 +1,4 @@
+using PelroTro.Core.Features.Login;
 using PelroTro.Core.Features.Settings;
 using PelroTro.Core.Pages;
 using PelroTro.Core.Persistence.Databases;
@@ -10,7 +11,9 @@ namespace PelroTro.App;
 /// runs the UI thread's dispatcher until the start-up has navigated. There is no screen: it prints
 /// the page the user would now see and the databases it opened. With an API address given and the
 /// server address page shown, it types the address into that page and presses Connect, as a user
-/// would. Options: --data DIR (PELROTRO_DATA, default ./appdata), --api URL (PELROTRO_API).
+/// would; with a user name given and the sign-in page shown, it types the user name and password
+/// there and presses Sign in. Options: --data DIR (PELROTRO_DATA, default ./appdata), --api URL
+/// (PELROTRO_API), --user NAME (PELROTRO_USER), --password PW (PELROTRO_PASSWORD).
 /// </summary>
 public static class Program
 {
@@ -25,6 +28,8 @@ public static class Program
         }
         var appData = Path.GetFullPath(Option("--data", "PELROTRO_DATA") ?? "appdata");
         var api = Option("--api", "PELROTRO_API");
+        var user = Option("--user", "PELROTRO_USER");
+        var password = Option("--password", "PELROTRO_PASSWORD") ?? "";
 
         MauiHost.DevicePlatform.Install(appData);
         var mauiApp = MauiProgram.CreateMauiApp();
@@ -33,15 +38,22 @@ public static class Program
         Page Shown() => shell.Navigation.ModalStack.LastOrDefault() ?? shell.CurrentPage;
         List<string> Texts(Page page) => page.GetVisualTreeDescendants().OfType<Label>().Where(l => l.IsVisible && !string.IsNullOrEmpty(l.Text)).Select(l => l.Text).ToList();
 
-        var navigated = dispatcher.Run(() => Shown() is not MainPage, Timeout);
-        if (navigated && api != null && Shown() is ResetApiPage page)
+        // Types the values into the page's fields, in order, and presses the button; then waits until
+        // the page moves on, or shows why it refused.
+        void Submit(Page page, string button, params string[] values)
         {
             var texts = Texts(page);
-            page.GetVisualTreeDescendants().OfType<Entry>().Single().Text = api;
-            ((IButton)page.GetVisualTreeDescendants().OfType<Button>().Single()).Clicked();
-            // Until the page moves on, or shows why it refused the address.
+            foreach (var (entry, value) in page.GetVisualTreeDescendants().OfType<Entry>().Zip(values))
+                entry.Text = value;
+            ((IButton)page.GetVisualTreeDescendants().OfType<Button>().Single(b => b.Text == button)).Clicked();
             dispatcher.Run(() => Shown() != page || !Texts(page).SequenceEqual(texts), Timeout);
         }
+
+        var navigated = dispatcher.Run(() => Shown() is not MainPage, Timeout);
+        if (navigated && api != null && Shown() is ResetApiPage resetApi)
+            Submit(resetApi, "Connect", api);
+        if (navigated && user != null && Shown() is LoginPage login)
+            Submit(login, "Sign in", user, password);
 
         var db = mauiApp.Services.GetRequiredService<DbConnector>();
         foreach (var connection in new[] { db.Connection, db.SecureConnection })

@@ -48,7 +48,7 @@ public class StartTests(StandInServer server) : IClassFixture<StandInServer>
         connection.QueryScalars<string>("SELECT name FROM sqlite_master WHERE type = 'table'");
 
     [Fact]
-    public async Task Start_asks_for_the_address_then_signs_in_and_once_it_is_set_goes_straight_to_sign_in()
+    public async Task Start_asks_for_a_server_that_answers_then_signs_in_and_once_it_is_set_goes_straight_to_sign_in()
     {
         var previous = CoreSettings.ApiUrl;
         CoreSettings.ApiUrl = "";
@@ -67,6 +67,14 @@ public class StartTests(StandInServer server) : IClassFixture<StandInServer>
             Click(resetApi, "Connect");
             Assert.Contains("Enter the server's address, starting with http:// or https://", Find<Label>(resetApi).Select(l => l.Text));
             Assert.Same(resetApi, shell.CurrentPage);
+
+            address.Text = "http://127.0.0.1:1/nothing-here/";
+            Click(resetApi, "Connect");
+            const string unreachable = "The server at http://127.0.0.1:1/nothing-here/ could not be reached.";
+            await Shown(shell, p => Find<Label>(p).Any(l => l.Text == unreachable));
+            Assert.Contains(unreachable, Find<Label>(resetApi).Select(l => l.Text));
+            Assert.Same(resetApi, shell.CurrentPage);
+            Assert.Equal("", CoreSettings.ApiUrl);
 
             address.Text = server.Address + "platform";
             Click(resetApi, "Connect");
