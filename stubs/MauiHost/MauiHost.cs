@@ -139,7 +139,7 @@ public class StandInDispatcher : IDispatcher
     bool Queue(Action action, bool always)
     {
         lock (queue)
-            if (loopThread != null && (always || Thread.CurrentThread != loopThread)) { queue.Add(action); return true; }
+            if (always ? loopThread != null : IsDispatchRequired) { queue.Add(action); return true; }
         action();
         return true;
     }
