@@ -33,9 +33,11 @@ public static class Program
 
         MauiHost.DevicePlatform.Install(appData);
         var mauiApp = MauiProgram.CreateMauiApp();
-        var shell = (Shell)((Window)mauiApp.Services.GetRequiredService<IApplication>().CreateWindow(null)).Page!;
         var dispatcher = MauiHost.DevicePlatform.Dispatcher;
-        Page Shown() => shell.Navigation.ModalStack.LastOrDefault() ?? shell.CurrentPage;
+        // The window is made on the UI thread, as on a device: what start-up dispatches meanwhile waits for it.
+        Shell? shell = null;
+        dispatcher.Run(() => (shell ??= (Shell)((Window)mauiApp.Services.GetRequiredService<IApplication>().CreateWindow(null)).Page!) != null, TimeSpan.Zero);
+        Page Shown() => shell!.Navigation.ModalStack.LastOrDefault() ?? shell.CurrentPage;
         List<string> Texts(Page page) => page.GetVisualTreeDescendants().OfType<Label>().Where(l => l.IsVisible && !string.IsNullOrEmpty(l.Text)).Select(l => l.Text).ToList();
 
         // Types the values into the page's fields, in order, and presses the button; then waits until
