@@ -14,6 +14,7 @@ public abstract class DbMigrator : IDbMigrator
     private readonly DbConnector DbConnector;
     private readonly ILogger<DbMigrator> Logger;
     private HashSet<DatabaseVersion> Versions = [];
+    private readonly Task AddMigrationsTask;
     public DbMigrator(
         DbConnector dbConnector, 
         ILogger<DbMigrator> logger
@@ -22,9 +23,9 @@ public abstract class DbMigrator : IDbMigrator
         DbConnector = dbConnector;
         Logger = logger;
         AddCoreMigrations();
-        // A virtual call from the constructor. Subclass fields are not yet initialised, and the
-        // returned Task is not awaited, so registration must finish synchronously.
-        AddMigrations();
+        // A virtual call from the constructor. Subclass fields are not yet initialised; Migrate
+        // awaits the returned Task before it reads the registrations.
+        AddMigrationsTask = AddMigrations();
     }
 
     private void AddCoreMigrations()
@@ -69,6 +70,7 @@ public abstract class DbMigrator : IDbMigrator
 
     public async Task Migrate(DatabaseVersion.MigrationTimeEnum time = DatabaseVersion.MigrationTimeEnum.PostSchemaCreation)
     {
+        await AddMigrationsTask;
         // Versions are applied in ascending order within the requested phase only.
         var versionsToApply = Versions
             .Where(v => v.MigrationTime == time)
@@ -125,12 +127,12 @@ public abstract class DbMigrator : IDbMigrator
         }
     }
     /// <summary>
-    /// Writes through ConnectionAsync, outside the transaction started above, and the insert is not
-    /// awaited.
+    /// Writes synchronously through Connection, inside the transaction started above when the
+    /// migration does not use the secure database.
     /// </summary>
     private void AddDatabaseMigrationRecord(DatabaseVersion version)
     {
-        DbConnector.ConnectionAsync.InsertAsync(new DatabaseMigration
+        DbConnector.Connection.Insert(new DatabaseMigration
         {
             Prefix = version.Prefix,
             Version = version.Version,
