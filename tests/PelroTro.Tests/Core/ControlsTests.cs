@@ -67,6 +67,16 @@ public class ControlsTests
     }
 
     [Fact]
+    public void ListFieldView_shows_an_item_given_before_its_field()
+    {
+        CoreApp.Use();
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+        var view = new RadListFieldView { CurrentItem = new Sale { Amount = 3 } };
+        view.BindingContext = new RadListField { FieldName = nameof(Sale.Amount), Format = "N1" };
+        Assert.Equal(["3.0"], VisibleTexts(view));
+    }
+
+    [Fact]
     public void FlowLayout_puts_each_visible_item_in_its_own_column()
     {
         CoreApp.Use();

@@ -109,6 +109,7 @@ public partial class RadListFieldView : VerticalStackLayout
         if (BindingContext is RadListField field && !string.IsNullOrWhiteSpace(field.FieldName))
         {
             UpdateCurrentProperty();
+            UpdateValue();
         }
     }
 
