@@ -44,19 +44,23 @@ public partial class RadBadgeList : ContentView
     private void Badges_CollectionChanged(object? sender, NotifyCollectionChangedEventArgs e)
     {
 
-        if (e.NewItems != null)
-        {
-            foreach (var badge in e.NewItems.OfType<RadBadge>())
-            {
-                layout.Children.Add(badge);
-            }
-        }
-
         if (e.OldItems != null)
         {
             foreach (var badge in e.OldItems.OfType<RadBadge>())
             {
                 layout.Children.Remove(badge);
+            }
+        }
+
+        if (e.NewItems != null)
+        {
+            var index = e.NewStartingIndex;
+            foreach (var badge in e.NewItems.OfType<RadBadge>())
+            {
+                if (index >= 0 && index <= layout.Children.Count)
+                    layout.Children.Insert(index++, badge);
+                else
+                    layout.Children.Add(badge);
             }
         }
 

@@ -35,6 +35,8 @@ public class ControlsTests
         Assert.Equal("badge_pending_label", CoreApp.Find<Label>(badges[0])[0].AutomationId);
         badges.RemoveAt(0);
         Assert.Equal([badges[0]], CoreApp.Find<RadBadge>(list));
+        badges.Insert(0, new RadBadge("Synced", RadBadge.BadgeTypeIndex.Default));
+        Assert.Equal(badges, CoreApp.Find<RadBadge>(list));
 
         var custom = new RadBadge("Late", "2", Microsoft.Maui.Graphics.Colors.Orange, null);
         var border = CoreApp.Find<Border>(custom)[0];
