@@ -16,13 +16,15 @@ public abstract class DbMigrator : IDbMigrator
 
     private HashSet<DatabaseVersion> Versions = [];
 
+    private readonly Task AddMigrationsTask;
+
     public DbMigrator(IDbContext dbContext)
     {
         DbContext = dbContext;
         // Core steps are registered first, so a derived class reusing prefix "PelroTro.Core" with
         // version 1 gets DuplicateDatabaseVersionException.
         AddCoreMigrations();
-        AddMigrations();
+        AddMigrationsTask = AddMigrations();
     }
 
     /// <summary>
@@ -72,7 +74,7 @@ public abstract class DbMigrator : IDbMigrator
 
     private void AddDatabaseMigrationRecord(DatabaseVersion version)
     {
-        _ = DbContext.DatabaseAsync.InsertAsync(new DatabaseMigration
+        DbContext.Database.Insert(new DatabaseMigration
         {
             Prefix = version.Prefix,
             Version = version.Version,
@@ -81,6 +83,7 @@ public abstract class DbMigrator : IDbMigrator
     }
     public async Task Migrate(DatabaseVersion.MigrationTimeEnum time = DatabaseVersion.MigrationTimeEnum.PostSchemaCreation)
     {
+        await AddMigrationsTask;
         // Versions of different prefixes are interleaved by number alone.
         var versionsToApply = Versions.Where(v => v.MigrationTime == time).OrderBy(v => v.Version).AsEnumerable();
 
