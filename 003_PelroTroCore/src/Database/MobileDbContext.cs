@@ -312,7 +312,10 @@ namespace PelroTro.Core.Database
             string searchPredicates = "";
             var parameters = new List<object>();
 
-            if (filters is not null && filters.Count > 0)
+            // Date filters whose value cannot be parsed are left out before the predicates are built.
+            var usableFilters = filters?.Where(f => f.FieldType != FilterDataModel.FilterFieldType.DateTime || DateTime.TryParse(f.FilterValue, out _)).ToList();
+
+            if (usableFilters is not null && usableFilters.Count > 0)
             {
                 searchPredicates = " where ";
 
@@ -321,7 +324,7 @@ namespace PelroTro.Core.Database
                 // Grouping by field name joins filters on the same field with "or" inside
                 // parentheses and joins different fields with "and". For example, two Name filters
                 // and one Age filter give "([Name] = ? or [Name] like ? ) and [Age] > ?".
-                foreach (var filter in filters.OrderBy(o => o.FieldName).GroupBy(g => g.FieldName))
+                foreach (var filter in usableFilters.OrderBy(o => o.FieldName).GroupBy(g => g.FieldName))
                 {
                     var groupCount = filter.Count() > 1;
 
@@ -366,9 +369,8 @@ namespace PelroTro.Core.Database
                                 break;
 
                             case FilterDataModel.FilterFieldType.DateTime:
-                                // A value that fails to parse adds nothing for this item. Other
-                                // predicates have already added "and" or "or" in front of it, so
-                                // the SQL can end up with a dangling connector.
+                                // Values that fail to parse were removed before grouping, so no
+                                // connector is written for them.
                                 if (DateTime.TryParse(item.FilterValue, out var filterTime))
                                 {
                                     searchPredicates += "[" + item.FieldName + "] ";
