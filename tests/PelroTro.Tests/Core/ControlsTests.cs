@@ -114,4 +114,16 @@ public class ControlsTests
         await Task.Delay(100);
         Assert.Equal((stopped, 0), (ticks, overlapped));
     }
+
+    [Fact]
+    public async Task PeriodicTimer_keeps_ticking_after_a_tick_fails()
+    {
+        using var timer = new RadPeriodicTimer();
+        using var asyncTimer = new RadPeriodicTimer();
+        int ticks = 0, asyncTicks = 0;
+        timer.Start(TimeSpan.FromMilliseconds(10), () => { if (Interlocked.Increment(ref ticks) == 1) throw new InvalidOperationException(); });
+        asyncTimer.Start(TimeSpan.FromMilliseconds(10), async () => { await Task.Yield(); if (Interlocked.Increment(ref asyncTicks) == 1) throw new InvalidOperationException(); });
+        for (var i = 0; i < 200 && (ticks < 3 || asyncTicks < 3); i++) await Task.Delay(10);
+        Assert.True(ticks >= 3 && asyncTicks >= 3);
+    }
 }

@@ -21,7 +21,14 @@ public class RadPeriodicTimer : IDisposable
             // missed during a slow run merge into one.
             while (await timer.WaitForNextTickAsync())
             {
-                await task.Invoke();
+                try
+                {
+                    await task.Invoke();
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex);
+                }
             }
         });
     }
@@ -38,7 +45,14 @@ public class RadPeriodicTimer : IDisposable
         {
             while (await timer.WaitForNextTickAsync())
             {
-                callback.Invoke();
+                try
+                {
+                    callback.Invoke();
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex);
+                }
             }
         });
     }
