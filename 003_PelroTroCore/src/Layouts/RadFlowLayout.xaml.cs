@@ -23,7 +23,7 @@ public partial class RadFlowLayout : IRadDestroyableView
     static void ItemTemplatePropertyChanged(BindableObject bindable, object oldValue, object newValue)
     {
         if (bindable is RadFlowLayout layout)
-            layout.UpdateItems();
+            layout.ItemsSourceChanged();
     }
 
     public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable<object>), typeof(RadFlowLayout), defaultValue: null, propertyChanged: ItemsSourcePropertyChanged);
@@ -249,6 +249,8 @@ public partial class RadFlowLayout : IRadDestroyableView
 
     public void Destroyed()
     {
+        if (ItemsSource is INotifyCollectionChanged observable)
+            observable.CollectionChanged -= ItemsSourceChanged;
         foreach (var view in _children)
         {
             if (view is View v)

@@ -93,6 +93,10 @@ public class ControlsTests
         Assert.Equal("a0 c1 d2", Columns());
         flow.AlignItems = RadFlowLayout.FlowAlignItems.Stretch;
         Assert.All(((Grid)flow.Content).ColumnDefinitions, c => Assert.True(c.Width.IsStar));
+
+        var templatedLater = new RadFlowLayout { ItemsSource = items };
+        templatedLater.ItemTemplate = flow.ItemTemplate;
+        Assert.Equal(items.Count, CoreApp.Find<Label>(templatedLater).Count);
     }
 
     [Fact]
