@@ -21,14 +21,16 @@ public class ViewModeExtension : IMarkupExtension<BindingBase>, IMarkupExtension
     static object _lock = new object();
 
     /// <summary>
-    /// Runs once, on first use of the extension. It needs Shell.Current and its current page to
-    /// exist then, and only that page's size changes are watched.
+    /// Runs once, on first use of the extension. If Shell.Current and its current page exist
+    /// then, only that page's size changes are watched.
     /// </summary>
     static ViewModeExtension()
     {
         // Display changes always broadcast, even when the phone or tablet result stays the same.
         DeviceDisplay.MainDisplayInfoChanged += (_, _) => WeakReferenceMessenger.Default.Send(new ViewModeChangedMessage());
-        Shell.Current!.CurrentPage.SizeChanged += (_, _) => CheckViewModeChanged();
+        var page = Shell.Current?.CurrentPage;
+        if (page is not null)
+            page.SizeChanged += (_, _) => CheckViewModeChanged();
     }
 
     private static void CheckViewModeChanged()
