@@ -113,7 +113,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
                 TransferReference = details.TransferReference,
                 ContainerTare = details.ContainerTare,
                 TemperatureLogger = details.TemperatureLogger,
-                Pallets = details.Pallets.Select(p => (ILookupItemModel)new LookupItemModel(p.ID ?? 0, p.Code, "")).ToList(),
+                Pallets = details.Pallets?.Select(p => (ILookupItemModel)new LookupItemModel(p.ID ?? 0, p.Code, "")).ToList() ?? new List<ILookupItemModel>(),
                 PalletIdsAtFront = details.PalletsAtFront?.ToList() ?? new List<int>(),
                 Ports = details.Ports?.Select(item => (ILookupItemModel)new LookupItemModel(item.ID ?? 0, item.Code, item.Description)).ToList() ?? new List<ILookupItemModel>(),
                 ContainerTypes = details.ContainerTypes?.Select(item => (ILookupItemModel)new LookupItemModel(item.ID ?? 0, item.Code, item.Description)).ToList() ?? new List<ILookupItemModel>(),
@@ -277,9 +277,10 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
             request.SetParameter("PalletNumber", palletNumber);
             request.SetParameter("UseAllocation", useAllocation);
 
-            // Unlike the other calls here, the response is not checked with ThrowIfError, so a
-            // failed dispatch returns whatever GetResponse yields instead of throwing.
+            // Like the other calls here, the response is checked with ThrowIfError, so a
+            // failed dispatch throws.
             var response = await SendAsync(client.MobileDispatch_DispatchPalletAsync, request);
+            response.ThrowIfError();
             return response.GetResponse();
         }
 

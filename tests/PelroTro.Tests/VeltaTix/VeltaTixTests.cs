@@ -370,6 +370,17 @@ public class VeltaTixTests : IClassFixture<StandInServer>
     }
 
     [Fact]
+    public async Task Export_details_load_without_a_pallet_list()
+    {
+        await Reply("MobileDispatch/LoadDispatchExportDetails", new { DispatchId = 4, ContainerNumber = "C1" });
+
+        var details = await Get<IDispatchingClient>().GetExportDetails(4);
+
+        Assert.Equal((4, "C1"), (details.DispatchId, details.ContainerNumber));
+        Assert.Empty(details.Pallets);
+    }
+
+    [Fact]
     public async Task Export_details_send_unset_numbers_as_zero_and_no_front_pallets_when_none()
     {
         await Reply("MobileDispatch/SaveDispatchExportDetails", true);
