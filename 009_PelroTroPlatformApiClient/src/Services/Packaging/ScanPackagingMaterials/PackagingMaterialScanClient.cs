@@ -113,7 +113,7 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
                     IsValid = response.Content.IsValid,
                     MatchesItem = response.Content.MatchesItem,
                     MatchesScan = response.Content.MatchesScan,
-                    MatchingMaterials = (List<string>)response.Content.MatchingMaterials!,
+                    MatchingMaterials = response.Content.MatchingMaterials ?? new List<string>(),
                 };
 
                 // MatchingScans is only set when the server returned at least one; otherwise the
