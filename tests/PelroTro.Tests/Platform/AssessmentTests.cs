@@ -148,6 +148,9 @@ public class AssessmentTests(StandInServer server) : PlatformTestBase(server)
         Assert.Equal(70, (await SentBody("AssessmentImage/DeleteAssesmentImage")).GetProperty("findingImageId").GetInt32());
         Assert.Single((await Server.Requests()).Where(r => r.Path.EndsWith("DeleteAssesmentImage")));
         Assert.Equal(130, (await SentBody("TestImage/UpsertTestImage")).GetProperty("testId").GetInt32());
+
+        await images.DeleteAssessmentImage(new SyncAssessmentImageModel { WebAssessmentImageId = 71, WebFindingId = 0 });
+        Assert.Equal(71, (await SentBody("AssessmentImage/DeleteAssesmentImage")).GetProperty("assessmentImageId").GetInt32());
     }
 
     [Fact]

@@ -89,9 +89,9 @@ namespace PelroTro.Platform.ApiClient.Services.Quality.AssessmentImages
             }
             int? findingImageId = null;
             int? assessmentImageId = null;
-            // Unlike the upsert, any non-null WebFindingId, including zero, routes the id to
+            // As in the upsert, a WebFindingId above zero routes the id to
             // FindingImageId.
-            if (image.WebFindingId != null)
+            if (image.WebFindingId > 0)
             {
                 findingImageId = image.WebAssessmentImageId;
             }
