@@ -158,7 +158,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
                 ContainerNumber = dispatchExportDetails._ContainerNumber,
                 ContainerTypeId = dispatchExportDetails._ContainerTypeId,
-                Pallets = dispatchExportDetails._Pallets.Select(p => new LookupItemModel(p._ID ?? 0, p._Code, "")).ToList<ILookupItemModel>(),
+                Pallets = dispatchExportDetails._Pallets?.Select(p => new LookupItemModel(p._ID ?? 0, p._Code, "")).ToList<ILookupItemModel>() ?? new List<ILookupItemModel>(),
                 SealNumber = dispatchExportDetails._SealNumber,
                 TempRecorder1 = dispatchExportDetails._TempRecorder1,
                 Pallet1Id = dispatchExportDetails._Pallet1,
