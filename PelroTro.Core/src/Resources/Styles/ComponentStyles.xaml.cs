@@ -7,7 +7,8 @@ namespace PelroTro.Core.Resources.Styles
     public partial class ComponentStyles : ResourceDictionary
     {
         /// <summary>
-        /// Styles live in the paired XAML; constructing this loads them into the dictionary.
+        /// The styles are built in code (ComponentStyles.Styles.cs); constructing this loads them
+        /// into the dictionary.
         /// </summary>
         public ComponentStyles()
         {

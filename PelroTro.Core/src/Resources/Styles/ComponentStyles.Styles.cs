@@ -138,8 +138,8 @@ namespace PelroTro.Core.Resources.Styles
             this.Add("sub_heading", LabelStyle(20d, FontAttributes.Bold, Resource("Soil"), Resource("GreyWarblerLight")));
             this.Add("sub_heading_2", LabelStyle(16d, FontAttributes.Bold, Resource("Soil"), Resource("GreyWarblerLight")));
             this.Add("text", LabelStyle(16d, FontAttributes.None, Resource("Soil"), Resource("GreyWarblerLight")));
-            this.Add("sub_text", LabelStyle(14d, FontAttributes.None, "#5A646C", "#B6BDC1"));
-            this.Add("control_label", LabelStyle(14d, FontAttributes.None, Resource("Soil"), "#B6BDC1"));
+            this.Add("sub_text", LabelStyle(14d, FontAttributes.None, Colors.dark_gray_colour, Colors.light_gray_colour));
+            this.Add("control_label", LabelStyle(14d, FontAttributes.None, Resource("Soil"), Colors.light_gray_colour));
             this.Add("helper_text", LabelStyle(14d, FontAttributes.None, Resource("GreyWarbler"), Resource("GreyWarbler")));
             this.Add("error_text", LabelStyle(14d, FontAttributes.None, Resource("Danger"), Resource("DangerDark")));
 
