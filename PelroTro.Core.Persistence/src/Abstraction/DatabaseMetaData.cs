@@ -55,7 +55,7 @@ namespace PelroTro.Core.Persistence.Abstraction
   /// </summary>
   public class RadCoreEntity : RadEntityAttribute
   {
-    public RadCoreEntity(string name, bool asNewTable = true) : base(name, asNewTable)
+    public RadCoreEntity(string name, bool deleteOnReset = true) : base(name, deleteOnReset)
     {
       ModuleName = "Core";
       ColorRgb = "#7FFFD4";

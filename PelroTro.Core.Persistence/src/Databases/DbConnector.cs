@@ -85,12 +85,12 @@ namespace PelroTro.Core.Persistence.Databases
     {
       // Each entity goes only to the database matching its IsSensitive flag, so a table never
       // exists in both.
-      foreach (var entities in Entities.Values)
+      foreach (var entity in Entities.Values)
       {
-        if (entities.IsSensitive)
-          SecureDbContext.Connection.CreateTable(entities.Type);
+        if (entity.IsSensitive)
+          SecureDbContext.Connection.CreateTable(entity.Type);
         else
-          DbContext.Database.CreateTable(entities.Type);
+          DbContext.Database.CreateTable(entity.Type);
       }
     }
 
@@ -138,13 +138,13 @@ namespace PelroTro.Core.Persistence.Databases
     {
       // Only tables this connection has already mapped are reset; an unmapped table is skipped,
       // leaving it untouched.
-      var tableName = connection.TableMappings.FirstOrDefault(m => m.TableName == entity.TableName);
-      if (tableName == null)
+      var mapping = connection.TableMappings.FirstOrDefault(m => m.TableName == entity.TableName);
+      if (mapping == null)
         return;
 
       // Dropping and recreating empties the table and rebuilds it from the current type
       // definition.
-      connection.DropTable(tableName);
+      connection.DropTable(mapping);
       connection.CreateTable(entity.Type);
     }
 

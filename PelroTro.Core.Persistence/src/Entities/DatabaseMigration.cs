@@ -8,7 +8,7 @@ using SQLite;
 /// <summary>
 /// One row per applied migration. The highest Version per Prefix marks that prefix's current level.
 /// </summary>
-[RadCoreEntity("DatabaseMigration", asNewTable: true, ModuleName = "Core")]
+[RadCoreEntity("DatabaseMigration", deleteOnReset: true, ModuleName = "Core")]
 public class DatabaseMigration : RadEntityBase
 {
     [PrimaryKey, AutoIncrement] public int Id { get; set; }

@@ -9,7 +9,7 @@ namespace PelroTro.Core.Persistence.Entities;
 /// <summary>
 /// Holds tokens and a password hash. Marked sensitive in its entity attribute.
 /// </summary>
-[RadCoreEntity("DeviceUser", asNewTable: true, IsSensitive = true)]
+[RadCoreEntity("DeviceUser", deleteOnReset: true, IsSensitive = true)]
 public class DeviceUser : RadEntityBase
 {
     [AutoIncrement, PrimaryKey] public int Id { get; set; }

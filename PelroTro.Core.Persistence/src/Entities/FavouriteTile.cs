@@ -8,7 +8,7 @@ using SQLite;
 /// <summary>
 /// Rebuilt by core migration 1 of PelroTro.Core before schema creation.
 /// </summary>
-[RadCoreEntity("FavouriteTile", asNewTable:true)]
+[RadCoreEntity("FavouriteTile", deleteOnReset:true)]
 public class FavouriteTile : RadEntityBase
 {
     [PrimaryKey, AutoIncrement] public int Id { get; set; }

@@ -8,7 +8,7 @@ using SQLite;
 /// <summary>
 /// Type is the only stored field besides the key.
 /// </summary>
-[RadCoreEntity("MasterDataVersion", asNewTable: true)]
+[RadCoreEntity("MasterDataVersion", deleteOnReset: true)]
 public class MasterDataVersion : RadEntityBase
 {
     [PrimaryKey, AutoIncrement] public int Id { get; set; }

@@ -10,7 +10,7 @@ using SQLite;
 /// GridLayoutId stores RadListViewingMode as an int, so reordering that enum would change how saved
 /// layouts are read.
 /// </summary>
-[RadCoreEntity("RadListViewState", asNewTable:false)]
+[RadCoreEntity("RadListViewState", deleteOnReset:false)]
 public class RadListViewState : RadEntityBase
 {
 	[PrimaryKey, AutoIncrement] 

@@ -6,7 +6,7 @@ namespace PelroTro.Core.Persistence.Entities;
 using PelroTro.Core.Persistence.Abstraction;
 using SQLite;
 
-[RadCoreEntity("StoredAttachment", asNewTable: true)]
+[RadCoreEntity("StoredAttachment", deleteOnReset: true)]
 public class StoredAttachment : RadEntityBase, IStoredAttachment
 {
     [PrimaryKey, AutoIncrement] public int Id { get; set; }

@@ -91,29 +91,29 @@ public class FilterArguments
 
     public override string ToString()
     {
-        var bldr = string.Empty;
+        var whereClause = string.Empty;
         foreach (var item in _items)
         {
             // The operator stored on an item joins it to the previous item. The first item's
             // operator is never used.
-            if (bldr.Length == 0)
-                bldr += " WHERE ";
+            if (whereClause.Length == 0)
+                whereClause += " WHERE ";
             else
-                bldr += $" {item.Value.LogicalOperator} ";
+                whereClause += $" {item.Value.LogicalOperator} ";
 
             // A list produces one ? per element. An empty list gives "IN ()".
             if (item.Value.Value is IList)
             {
                 var paramsArray = ((IList)item.Value.Value).AsList<object>().Select(i => "?").ToArray();
-                bldr += item.Value.TableName + "." + item.Value.FieldName + " IN (" + string.Join(",",
+                whereClause += item.Value.TableName + "." + item.Value.FieldName + " IN (" + string.Join(",",
                     paramsArray) + ")";
             }
             else
-                bldr += item.Value.TableName + "." + item.Value.FieldName + " " +
+                whereClause += item.Value.TableName + "." + item.Value.FieldName + " " +
                        item.Value.ComparisonOperator + " ?";
         }
 
-        return bldr;
+        return whereClause;
     }
 
     public string AsWhereText()

@@ -169,7 +169,7 @@ public class PersistenceTests
     [Fact]
     public void A_migration_version_added_twice_under_one_prefix_is_refused()
     {
-        var migrator = (DbMigrator)Services().GetRequiredService<PelroTro.Core.Persistence.Abstraction.IDbMigrator>();
+        var migrator = Services().GetRequiredService<PelroTro.Core.Persistence.Abstraction.IDbMigrator>();
         migrator.Add("Tests.Other", 1, _ => { });
 
         Assert.Throws<DuplicateDatabaseVersionException>(() => migrator.Add("Tests.Other", 1, _ => Task.CompletedTask));
