@@ -212,8 +212,8 @@ public partial class RadFlowLayout : IRadDestroyableView
     {
         foreach (var view in _children)
         {
-            if (view.IsVisible && view is View visibleView)
-                yield return visibleView;
+            if (view.IsVisible)
+                yield return view;
         }
     }
 
@@ -227,13 +227,9 @@ public partial class RadFlowLayout : IRadDestroyableView
 
             foreach (var view in _children)
             {
-                if (view is View v)
-                {
-                    v.PropertyChanged -= OnChildPropertyChanged;
+                view.PropertyChanged -= OnChildPropertyChanged;
 
-                    v.DestroyView(true);
-                }
-
+                view.DestroyView(true);
             }
             _children = [];
         }
@@ -253,10 +249,7 @@ public partial class RadFlowLayout : IRadDestroyableView
             observable.CollectionChanged -= ItemsSourceChanged;
         foreach (var view in _children)
         {
-            if (view is View v)
-            {
-                v.PropertyChanged -= OnChildPropertyChanged;
-            }
+            view.PropertyChanged -= OnChildPropertyChanged;
         }
     }
 }
