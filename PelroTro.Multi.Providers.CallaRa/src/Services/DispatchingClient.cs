@@ -321,12 +321,12 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                 OrderId = dispatch._OrderID ?? 0,
                 Reference = dispatch._Reference,
                 PurchaseOrder = dispatch._PurchaseOrder,
-                Customer = (int)(dispatch._OrderTypeID ?? 0) == 2 ? "N/A" : dispatch._Customer,
-                OrderTypeId = (int)(dispatch._OrderTypeID ?? 0),
+                Customer = (dispatch._OrderTypeID ?? 0) == 2 ? "N/A" : dispatch._Customer,
+                OrderTypeId = dispatch._OrderTypeID ?? 0,
                 CareOf = dispatch._CareOf,
                 DispatchDate = dispatch._DispatchDate,
                 EtaDate = dispatch._ETADate,
-                Destination = (int)(dispatch._OrderTypeID ?? 0) == 1 ? "N/A" : dispatch._Facility,
+                Destination = (dispatch._OrderTypeID ?? 0) == 1 ? "N/A" : dispatch._Facility,
                 Facility = dispatch._Facility,
                 SourceFacility = dispatch._SourceFacility,
                 UseAllocation = dispatch._UseAllocation ?? false,
@@ -466,17 +466,16 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
             var client = new MobileDispatchClient(GetHttpClient());
             var request = new MobileRequestModel();
-            // The other values are already int, so Convert.ToInt32 leaves them unchanged.
-            request.SetParameter("OrderId", Convert.ToInt32(OrderId));
-            request.SetParameter("LocationRoomId", Convert.ToInt32(LocationRoomId));
+            request.SetParameter("OrderId", OrderId);
+            request.SetParameter("LocationRoomId", LocationRoomId);
             // The row and column ids arrive as strings. Convert.ToInt32 turns null into 0 and
             // throws FormatException for text that is not a whole number, before any request is
             // sent.
             request.SetParameter("LocationRowId", Convert.ToInt32(LocationRowId));
             request.SetParameter("LocationColumnId", Convert.ToInt32(LocationColumnId));
             // isRacking is not added to the request.
-            request.SetParameter("LocationHeightId", Convert.ToInt32(locationHeightId));
-            request.SetParameter("Orderlineid", Convert.ToInt32(orderlineid));            
+            request.SetParameter("LocationHeightId", locationHeightId);
+            request.SetParameter("Orderlineid", orderlineid);            
             request.SetParameterList("PalletNumbers", pallets);
             // The app user and device name are set only on this request. The other calls in this
             // class do not set them.

@@ -180,7 +180,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
             return data.GetResponse().Select(c =>
             {
-                var row = new LocationHeight()
+                var height = new LocationHeight()
                 {
                     Id = c.Id ?? 0,
                     Code = c.Code,
@@ -189,7 +189,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                     DeletedDate = c.DeletedDate
                 };
 
-                return row;
+                return height;
             }).ToList();
         }
 

@@ -1,3 +1,4 @@
+using PelroTro.Interfaces;
 using PelroTro.Interfaces.Models;
 using PelroTro.Multi.Providers.Contracts;
 using PelroTro.Multi.Providers.Contracts.Pallets;
@@ -30,46 +31,46 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             if (response == null)
                 return new PackEnquiryResult { };
 
-            var palletResponse = new PackEnquiryResult
+            var packResult = new PackEnquiryResult
             {
                 PackId = response._Id.GetValueOrDefault(),
                 PackNumber = response._PackNumber
             };
-            palletResponse.Fields.Add(new EnquiryResultField("Pack Number", response._PackNumber));
-            palletResponse.Fields.Add(new EnquiryResultField("Packrun", response._PackrunCode));
-            palletResponse.Fields.Add(new EnquiryResultField("Inwards Receipt Ref", response._InwardsReceiptRef));
-            palletResponse.Fields.Add(new EnquiryResultField("Product Code", response._ProductCode));
-            palletResponse.Fields.Add(new EnquiryResultField("Product Description", response._ProductDescription));
-            palletResponse.Fields.Add(new EnquiryResultField("Pallet Number", response._PalletNumber));
+            packResult.Fields.Add(new EnquiryResultField("Pack Number", response._PackNumber));
+            packResult.Fields.Add(new EnquiryResultField("Packrun", response._PackrunCode));
+            packResult.Fields.Add(new EnquiryResultField("Inwards Receipt Ref", response._InwardsReceiptRef));
+            packResult.Fields.Add(new EnquiryResultField("Product Code", response._ProductCode));
+            packResult.Fields.Add(new EnquiryResultField("Product Description", response._ProductDescription));
+            packResult.Fields.Add(new EnquiryResultField("Pallet Number", response._PalletNumber));
             // Optional dates are only added when present, so the number and order of fields
             // changes from pack to pack; the "g" format uses the current culture's short date and
             // short time.
             if (response._PackedOnDate.HasValue)
-                palletResponse.Fields.Add(new EnquiryResultField("Packed On Date", response._PackedOnDate.Value.ToString("g")));
+                packResult.Fields.Add(new EnquiryResultField("Packed On Date", response._PackedOnDate.Value.ToString("g")));
             if (response._HarvestDate.HasValue)
-                palletResponse.Fields.Add(new EnquiryResultField("Harvest Date", response._HarvestDate.Value.ToString("g")));
+                packResult.Fields.Add(new EnquiryResultField("Harvest Date", response._HarvestDate.Value.ToString("g")));
             if (response._BestBeforeDate.HasValue)
-                palletResponse.Fields.Add(new EnquiryResultField("Best Before Date", response._BestBeforeDate.Value.ToString("g")));
+                packResult.Fields.Add(new EnquiryResultField("Best Before Date", response._BestBeforeDate.Value.ToString("g")));
             if (response._DisplayUntilDate.HasValue)
-                palletResponse.Fields.Add(new EnquiryResultField("Display Until Date", response._DisplayUntilDate.Value.ToString("g")));
-            palletResponse.Fields.Add(new EnquiryResultField("Supplier Code", response._SupplierCode));
-            palletResponse.Fields.Add(new EnquiryResultField("Block", response._Block));
-            palletResponse.Fields.Add(new EnquiryResultField("Produce", response._Produce));
-            palletResponse.Fields.Add(new EnquiryResultField("Variety", response._Variety));
-            palletResponse.Fields.Add(new EnquiryResultField("Grade", response._Grade));
-            palletResponse.Fields.Add(new EnquiryResultField("Brand", response._Brand));
-            palletResponse.Fields.Add(new EnquiryResultField("Pack Type", response._PackType));
-            palletResponse.Fields.Add(new EnquiryResultField("Size", response._Size));
+                packResult.Fields.Add(new EnquiryResultField("Display Until Date", response._DisplayUntilDate.Value.ToString("g")));
+            packResult.Fields.Add(new EnquiryResultField("Supplier Code", response._SupplierCode));
+            packResult.Fields.Add(new EnquiryResultField("Block", response._Block));
+            packResult.Fields.Add(new EnquiryResultField("Produce", response._Produce));
+            packResult.Fields.Add(new EnquiryResultField("Variety", response._Variety));
+            packResult.Fields.Add(new EnquiryResultField("Grade", response._Grade));
+            packResult.Fields.Add(new EnquiryResultField("Brand", response._Brand));
+            packResult.Fields.Add(new EnquiryResultField("Pack Type", response._PackType));
+            packResult.Fields.Add(new EnquiryResultField("Size", response._Size));
             // Transactions is always a list, possibly empty, never null, so callers can enumerate
             // it without a check.
             if (response._Transactions != null)
             {
-                palletResponse.Transactions = new List<PackEnquiryResultTransaction>();
-                palletResponse.Transactions.AddRange(
+                packResult.Transactions = new List<PackEnquiryResultTransaction>();
+                packResult.Transactions.AddRange(
                     response._Transactions.Select(t => new PackEnquiryResultTransaction
                     {
                         Id = t._Id.GetValueOrDefault(),
-                        Date = t._TransactionDate ?? new DateTime(2099, 12, 31),
+                        Date = t._TransactionDate ?? RadConstants.EmptyDateTime,
                         Type = t._Type,
                         User = t._User,
                         PC = t._PC,
@@ -79,10 +80,10 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                 );
             }
             else {
-                palletResponse.Transactions = new List<PackEnquiryResultTransaction>();
+                packResult.Transactions = new List<PackEnquiryResultTransaction>();
             }
             
-            return palletResponse;
+            return packResult;
         }
         /// <summary>
         /// Blank or whitespace-only comments show as "No comment", so the transaction list never
@@ -188,37 +189,37 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
         /// </summary>
         public static RadResult<PalletEnquiryResult> GetPalletFromAPIResponse(PelroTro.Multi.Providers.CallaRa.ApiClient.MobilePalletEnquiryModel data)
         {
-            PalletEnquiryResult palletTypeToReturn = new PalletEnquiryResult();
-            palletTypeToReturn.PalletNumber = data._PalletNumber;
-            palletTypeToReturn.PalletId = data._Id.GetValueOrDefault();
-            palletTypeToReturn.FullPalletQuantity = data._FullPalletQuantity.GetValueOrDefault();
-            palletTypeToReturn.PalletType = data._PalletType;
-            palletTypeToReturn.ProductCode = data._ProductCode;
-            palletTypeToReturn.ProductDescription = data._ProductDescription;
-            palletTypeToReturn.PalletStatus = data._PalletStatus;
-            palletTypeToReturn.Location = data._Location;
-            palletTypeToReturn.Facility = data._Facility;
-            palletTypeToReturn.TippedPackrun = data._TippedPackrun;
-            palletTypeToReturn.CreatedDate = data._CreatedDate; 
-            palletTypeToReturn.BestBefore = data._BestBefore; 
-            palletTypeToReturn.InwardsProduct = data._InwardsProduct;
-            palletTypeToReturn.AllocatedToOrder = data._AllocatedToOrder;
-            palletTypeToReturn.PartPallet = data._PartPallet; 
-            palletTypeToReturn.Receipt = data._Receipt;
-            palletTypeToReturn.PickType = data._PickType;
-            palletTypeToReturn.LastTruckLoad = data._LastTruckLoad;
-            palletTypeToReturn.AllowMixedMaterial = data._AllowMixedMaterial;
-            palletTypeToReturn.MixedMaterial = data._MixedMaterial; 
+            PalletEnquiryResult palletToReturn = new PalletEnquiryResult();
+            palletToReturn.PalletNumber = data._PalletNumber;
+            palletToReturn.PalletId = data._Id.GetValueOrDefault();
+            palletToReturn.FullPalletQuantity = data._FullPalletQuantity.GetValueOrDefault();
+            palletToReturn.PalletType = data._PalletType;
+            palletToReturn.ProductCode = data._ProductCode;
+            palletToReturn.ProductDescription = data._ProductDescription;
+            palletToReturn.PalletStatus = data._PalletStatus;
+            palletToReturn.Location = data._Location;
+            palletToReturn.Facility = data._Facility;
+            palletToReturn.TippedPackrun = data._TippedPackrun;
+            palletToReturn.CreatedDate = data._CreatedDate; 
+            palletToReturn.BestBefore = data._BestBefore; 
+            palletToReturn.InwardsProduct = data._InwardsProduct;
+            palletToReturn.AllocatedToOrder = data._AllocatedToOrder;
+            palletToReturn.PartPallet = data._PartPallet; 
+            palletToReturn.Receipt = data._Receipt;
+            palletToReturn.PickType = data._PickType;
+            palletToReturn.LastTruckLoad = data._LastTruckLoad;
+            palletToReturn.AllowMixedMaterial = data._AllowMixedMaterial;
+            palletToReturn.MixedMaterial = data._MixedMaterial; 
             //Product Summaries
             if (data._ProductSummary != null)
             {
-                palletTypeToReturn.ProductSummaries = new List<PalletEnquiryResultProductSummary>();
+                palletToReturn.ProductSummaries = new List<PalletEnquiryResultProductSummary>();
                 foreach (var prdSummary in data._ProductSummary)
                 {
                     // Already set just above, so this fallback never assigns; the same holds for
                     // the matching lines in the sections below.
-                    palletTypeToReturn.ProductSummaries ??= new List<PalletEnquiryResultProductSummary>();
-                    palletTypeToReturn.ProductSummaries.Add(
+                    palletToReturn.ProductSummaries ??= new List<PalletEnquiryResultProductSummary>();
+                    palletToReturn.ProductSummaries.Add(
                         new PalletEnquiryResultProductSummary
                         {
                             Id = prdSummary._Id,
@@ -236,11 +237,11 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             //Packs
             if (data._Packs != null)
             {
-                palletTypeToReturn.Packs = new List<PalletEnquiryResultPacks>();
+                palletToReturn.Packs = new List<PalletEnquiryResultPacks>();
                 foreach (var pack in data._Packs)
                 {
-                    palletTypeToReturn.Packs ??= new List<PalletEnquiryResultPacks>();
-                    palletTypeToReturn.Packs.Add(
+                    palletToReturn.Packs ??= new List<PalletEnquiryResultPacks>();
+                    palletToReturn.Packs.Add(
                         new PalletEnquiryResultPacks
                         {
                             Id = pack._Id.HasValue ? pack._Id.Value : 0,
@@ -250,8 +251,8 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                             SupplierCode = pack._SupplierCode,
                             SupplierDescription = pack._Supplier,
                             QCLot = pack._QCLot,
-                            PackedOn = pack._PackedOn ?? new DateTime(2099, 12, 31),
-                            BestBefore = pack._BestBefore ?? new DateTime(2099, 12, 31),
+                            PackedOn = pack._PackedOn ?? RadConstants.EmptyDateTime,
+                            BestBefore = pack._BestBefore ?? RadConstants.EmptyDateTime,
                             Packrun = pack._Packrun,
                             Block = pack._Block,
                             Receipt = pack._Receipt,
@@ -263,11 +264,11 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             //Transactions
             if (data._Transactions != null)
             {
-                palletTypeToReturn.Transactions = new List<PalletEnquiryResultTransaction>();
+                palletToReturn.Transactions = new List<PalletEnquiryResultTransaction>();
                 foreach (var trans in data._Transactions)
                 {
-                    palletTypeToReturn.Transactions ??= new List<PalletEnquiryResultTransaction>();
-                    palletTypeToReturn.Transactions.Add(
+                    palletToReturn.Transactions ??= new List<PalletEnquiryResultTransaction>();
+                    palletToReturn.Transactions.Add(
                         new PalletEnquiryResultTransaction
                         {
                             Id = trans._Id.HasValue ? trans._Id.Value : 0,
@@ -276,18 +277,18 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
                             Type = trans._Type,
                             User = trans._User,
                             Version= trans._Version,
-                            TransactionDate = trans._TransactionDate ?? new DateTime(2099, 12, 31),
+                            TransactionDate = trans._TransactionDate ?? RadConstants.EmptyDateTime,
                         });
                 }
             }
             //Indicators
             if (data._Indicators != null)
             {
-                palletTypeToReturn.Indicators = new List<PalletEnquiryResultIndicator>();
+                palletToReturn.Indicators = new List<PalletEnquiryResultIndicator>();
                 foreach (var ind in data._Indicators)
                 {
-                    palletTypeToReturn.Indicators ??= new List<PalletEnquiryResultIndicator>();
-                    palletTypeToReturn.Indicators.Add(
+                    palletToReturn.Indicators ??= new List<PalletEnquiryResultIndicator>();
+                    palletToReturn.Indicators.Add(
                     new PalletEnquiryResultIndicator
                         {
                             Id= ind._Id.HasValue ? ind._Id .Value : 0,
@@ -299,17 +300,17 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             //Treatments
             if (data._Treatments != null)
             {
-                palletTypeToReturn.Treatments = new List<PalletEnquiryResultTreatment>();
+                palletToReturn.Treatments = new List<PalletEnquiryResultTreatment>();
                 foreach (var treatment in data._Treatments)
                 {
-                    palletTypeToReturn.Treatments ??= new List<PalletEnquiryResultTreatment>();
-                    palletTypeToReturn.Treatments.Add(
+                    palletToReturn.Treatments ??= new List<PalletEnquiryResultTreatment>();
+                    palletToReturn.Treatments.Add(
                     new PalletEnquiryResultTreatment
                     {
                         Id = treatment._Id.HasValue ? treatment._Id.Value : 0,
                         Treatment = treatment._Treatment,
-                        StartDate = treatment._StartDate ?? new DateTime(2099, 12, 31),
-                        EndDate = treatment._EndDate?? new DateTime(2099, 12, 31),
+                        StartDate = treatment._StartDate ?? RadConstants.EmptyDateTime,
+                        EndDate = treatment._EndDate?? RadConstants.EmptyDateTime,
                         DaysSinceTreatment=treatment._DaysSinceTreatment??0,
                     });
                 }
@@ -317,11 +318,11 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             //AvailableMarkets
             if (data._AvailableMarkets != null)
             {
-                palletTypeToReturn.AvailableMarkets = new List<PalletEnquiryResultAvailableMarket>();
+                palletToReturn.AvailableMarkets = new List<PalletEnquiryResultAvailableMarket>();
                 foreach (var market in data._AvailableMarkets)
                 {
-                    palletTypeToReturn.AvailableMarkets ??= new List<PalletEnquiryResultAvailableMarket>();
-                    palletTypeToReturn.AvailableMarkets.Add(
+                    palletToReturn.AvailableMarkets ??= new List<PalletEnquiryResultAvailableMarket>();
+                    palletToReturn.AvailableMarkets.Add(
                         new PalletEnquiryResultAvailableMarket
                         {
                             Id = market._Id.HasValue ? market._Id.Value : 0,
@@ -333,11 +334,11 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             //FailedMarket
             if (data._FailedMarkets != null)
             {
-                palletTypeToReturn.FailedMarkets = new List<PalletEnquiryResultFailedMarket>();
+                palletToReturn.FailedMarkets = new List<PalletEnquiryResultFailedMarket>();
                 foreach (var market in data._FailedMarkets)
                 {
-                    palletTypeToReturn.FailedMarkets ??= new List<PalletEnquiryResultFailedMarket>();
-                    palletTypeToReturn.FailedMarkets.Add(
+                    palletToReturn.FailedMarkets ??= new List<PalletEnquiryResultFailedMarket>();
+                    palletToReturn.FailedMarkets.Add(
                         new PalletEnquiryResultFailedMarket
                         {
                             Id = market._Id.HasValue ? market._Id.Value : 0,
@@ -352,7 +353,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             // failure paths set it to false explicitly.
             return new RadResult<PalletEnquiryResult>
             {
-                Response = palletTypeToReturn
+                Response = palletToReturn
             };
         }
 
@@ -450,7 +451,6 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             try
             {
                 var client = new MobilePalletClient(base.GetHttpClient());
-                var parameters = new List<MobileRequestParameter>();
 
                 var model = new MobileRequestModel();
                 // SetDefaults fills the request's standard fields, in place of setting app user

@@ -113,9 +113,9 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
                 var reply = await SendAsync<ICollection<MobilePrinterPalletCardFormatCustomMapModel>>(printClient.MobilePrinting_GetPrinterPalletCardFormatCustomMapsAsync, true);
                 reply.ThrowIfError();
-                var pallets = reply.GetResponse();
+                var maps = reply.GetResponse();
 
-                if (pallets is null)
+                if (maps is null)
                 {
                     response.Success = false;
                     response.Message = "Getting printers pallet card format custom map failed.";
@@ -124,7 +124,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
                 // Rows carrying a deleted date other than the empty sentinel are dropped; missing
                 // ids become 0.
-                var result = pallets
+                var result = maps
                     .Where(w => w._DeletedDate == RadConstants.EmptyDateTime)
                     .Select(s => new PalletCardFormatCustomMap
                     {
@@ -177,11 +177,11 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
             {
                 var client = new MobilePrintingClient(GetHttpClient());
 
-                var pallets = await SendAsync<ICollection<MobilePrinterModel>>(client.MobilePrinting_GetPrintersAsync, true);
-                pallets.ThrowIfError();
-                var response = pallets.GetResponse();
+                var printersResult = await SendAsync<ICollection<MobilePrinterModel>>(client.MobilePrinting_GetPrintersAsync, true);
+                printersResult.ThrowIfError();
+                var printers = printersResult.GetResponse();
 
-                if (response is null)
+                if (printers is null)
                 {
                     result.Success = false;
                     result.Message = "Getting printers failed.";
@@ -190,7 +190,7 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
                 // Printers have no description, so an empty string is used; a missing id becomes
                 // 0.
-                result.Response = response
+                result.Response = printers
                     .Where(w => w._DeletedDate == RadConstants.EmptyDateTime)
                     .Select(s => new PelroTro.Interfaces.Models.LookupItemModel(s._Id ?? 0, s._PrinterCode, ""))
                     .ToList();

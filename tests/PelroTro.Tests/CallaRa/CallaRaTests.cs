@@ -343,8 +343,8 @@ public class CallaRaTests : IClassFixture<StandInServer>
     {
         await Reply("MobilePrinting/GetPrinterPalletCardFormatCustomMaps", new[]
         {
-            new { _PalletCardFormatCustomId = 3, _PrinterID = 8, _AppUserId = 5, _DeletedDate = new DateTime(2099, 12, 31) },
-            new { _PalletCardFormatCustomId = 4, _PrinterID = 8, _AppUserId = 6, _DeletedDate = new DateTime(2099, 12, 31) },
+            new { _PalletCardFormatCustomId = 3, _PrinterID = 8, _AppUserId = 5, _DeletedDate = PelroTro.Interfaces.RadConstants.EmptyDateTime },
+            new { _PalletCardFormatCustomId = 4, _PrinterID = 8, _AppUserId = 6, _DeletedDate = PelroTro.Interfaces.RadConstants.EmptyDateTime },
             new { _PalletCardFormatCustomId = 5, _PrinterID = 8, _AppUserId = 5, _DeletedDate = new DateTime(2024, 1, 1) }
         }, "GET");
 
