@@ -73,12 +73,12 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
         /// </summary>
         public async Task<DispatchExportDetailsUpdateModel> GetExportDetails(int dispatchId)
         {
-            var Dispatch = new MobileDispatchClient(GetHttpClient());
+            var client = new MobileDispatchClient(GetHttpClient());
 
             var request = new MobileRequestModel();
             request.SetParameter("DispatchId", dispatchId);
 
-            var response = await SendAsync(Dispatch.MobileDispatch_LoadDispatchExportDetailsAsync, request);
+            var response = await SendAsync(client.MobileDispatch_LoadDispatchExportDetailsAsync, request);
             response.ThrowIfError();
 
             var details = response.GetResponse();
@@ -128,7 +128,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
         /// </summary>
         public async Task<bool> UpdateExportDetails(int dispatchId, DispatchExportDetailsUpdateModel details)
         {
-            var Dispatch = new MobileDispatchClient(GetHttpClient());
+            var client = new MobileDispatchClient(GetHttpClient());
 
             var request = new MobileRequestModel();
             request.SetParameter("DispatchId", dispatchId);
@@ -173,7 +173,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
                 request.SetParameterList("PalletsAtFront", details.PalletIdsAtFront);
             }
 
-            var response = await SendAsync(Dispatch.MobileDispatch_SaveDispatchExportDetailsAsync, request);
+            var response = await SendAsync(client.MobileDispatch_SaveDispatchExportDetailsAsync, request);
             response.ThrowIfError();
             return response.GetResponse();
         }

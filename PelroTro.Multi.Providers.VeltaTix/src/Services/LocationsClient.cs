@@ -384,13 +384,13 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
             var result = await SendAsync(_client.MobileLocations_FetchPalletsForMapAsync, request);
             result.ThrowIfError();
             var pallets = result.GetResponse();
-            var llist = new List<LocationMapPallet>();
+            var locationPallets = new List<LocationMapPallet>();
             foreach (var pallet in pallets)
             {
                 var locationPallet = ConvertPallet(pallet);
-                llist.Add(locationPallet);
+                locationPallets.Add(locationPallet);
             }
-            return llist;
+            return locationPallets;
         }
 
         /// <summary>

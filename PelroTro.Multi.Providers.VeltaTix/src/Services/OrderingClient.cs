@@ -65,7 +65,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
 
 				foreach (var rl in r._OrderLines)
 				{
-					var orderListResponse = new OrderLine
+					var orderLine = new OrderLine
 					{
 						Id = rl._Id ?? 0,
 						OrderId = rl._OrderId ?? 0,
@@ -80,7 +80,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
 						Synced = true,
 						DespatchedQuantity = rl._DespatchedQuantity.GetValueOrDefault()
 					};
-					orderResponse.OrderLines.Add(orderListResponse);
+					orderResponse.OrderLines.Add(orderLine);
 				}
 
 				returnData.Add(orderResponse);
@@ -284,7 +284,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
 				new RadResult(false, wsResult._Response._ErrorMessage).ThrowIfError();
 			}
 
-			var radResult = new OrderSyncResult
+			var syncResult = new OrderSyncResult
 			{
 				Id = wsResult._Data._SyncGuid ?? throw new Exception("No identifier was returned for the synced order"),
 				Result = new RadResult(wsResult._Response._Result.GetValueOrDefault(), wsResult._Response._ErrorMessage),
@@ -297,7 +297,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
 					Version = Convert.ToBase64String(l._ConcurTimeStamp)
 				}).ToList()
 			};
-			return radResult;
+			return syncResult;
 		}
 
 		/// <summary>

@@ -323,13 +323,13 @@ internal class PackingClient(): VeltaTixProviderClient(), IPackingClient
                 response.Message = "Getting valid products failed.";
                 return response;
             }
-            List<BinFillPackJob> packs = new List<BinFillPackJob>();
+            List<BinFillPackJob> packJobs = new List<BinFillPackJob>();
             foreach (MobileBinFillProductPackjobModel p in result.GetResponse())
             {
-                BinFillPackJob pack = GetPackJobFromApiResponse(p);
-                packs.Add(pack);
+                BinFillPackJob packJob = GetPackJobFromApiResponse(p);
+                packJobs.Add(packJob);
             }
-            response.Response = packs;
+            response.Response = packJobs;
         }
         catch (Exception e)
         {
@@ -370,17 +370,17 @@ internal class PackingClient(): VeltaTixProviderClient(), IPackingClient
                 return response;
             }
 
-            List<BinFillPackJob> packs = new List<BinFillPackJob>();
+            List<BinFillPackJob> packJobs = new List<BinFillPackJob>();
 
             // Only pack jobs whose DeletedDate equals RadConstants.EmptyDateTime are kept. That is
             // how the data marks a pack job as not deleted.
             foreach (MobileBinFillProductPackjobModel p in data.Where(pm => pm.DeletedDate == RadConstants.EmptyDateTime))
             {
-                BinFillPackJob pack = GetPackJobFromApiResponse(p);
-                packs.Add(pack);
+                BinFillPackJob packJob = GetPackJobFromApiResponse(p);
+                packJobs.Add(packJob);
             }
 
-            response.Response = packs;
+            response.Response = packJobs;
         }
         catch (Exception e)
         {
@@ -779,7 +779,7 @@ internal class PackingClient(): VeltaTixProviderClient(), IPackingClient
             result.PrintingStationGraderDrops.Add(new PrintingStationGraderDrop
             {
                 DropId = e.Id.GetValueOrDefault(-1),
-                DropCode = e.PrintingStationAreaName?.ToString() ?? string.Empty,
+                DropCode = e.PrintingStationAreaName ?? string.Empty,
                 DisplayModeId = e.DisplayModeId.GetValueOrDefault(),
                 PrintingStationId = model.PrintingStation.Id.GetValueOrDefault(-1),
                 FirstQuantity = e.FirstQuantity.GetValueOrDefault(),

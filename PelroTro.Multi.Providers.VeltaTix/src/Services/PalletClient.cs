@@ -57,19 +57,19 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
             // Absent summaries leave the list empty. A summary with no Quantity counts as 0.
             if (data.ProductSummary != null)
             {
-                foreach (var tranasction in data.ProductSummary)
+                foreach (var summary in data.ProductSummary)
                 {
                     results.ProductSummaries.Add(new PalletEnquiryResultProductSummary()
                     {
-                        Id = tranasction.Id,
-                        ProductLine = tranasction.ProductLine,
-                        Packrun = tranasction.Packrun,
-                        Receipt = tranasction.Receipt,
-                        Supplier = tranasction.Supplier,
-                        Block = tranasction.Block,
-                        QCLot = tranasction.QCLot,
-                        Product = tranasction.Product,
-                        Quantity = tranasction.Quantity ?? 0
+                        Id = summary.Id,
+                        ProductLine = summary.ProductLine,
+                        Packrun = summary.Packrun,
+                        Receipt = summary.Receipt,
+                        Supplier = summary.Supplier,
+                        Block = summary.Block,
+                        QCLot = summary.QCLot,
+                        Product = summary.Product,
+                        Quantity = summary.Quantity ?? 0
                     });
                 }
             }
@@ -91,8 +91,8 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
                         SupplierCode = pack.SupplierCode,
                         SupplierDescription = pack.Supplier,
                         QCLot = pack.QCLot,
-                        PackedOn = pack.PackedOn ?? new DateTime(2099, 12, 31),
-                        BestBefore = pack.BestBefore ?? new DateTime(2099, 12, 31),
+                        PackedOn = pack.PackedOn ?? RadConstants.EmptyDateTime,
+                        BestBefore = pack.BestBefore ?? RadConstants.EmptyDateTime,
                         Packrun = pack.Packrun,
                         Block = pack.Block,
                         Receipt = pack.Receipt,
@@ -119,7 +119,7 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
                         Type = i.Type,
                         User = i.User,
                         Version = i.Version,
-                        TransactionDate = i.TransactionDate ?? new DateTime(2099, 12, 31)
+                        TransactionDate = i.TransactionDate ?? RadConstants.EmptyDateTime
                     });
                 }
             }
@@ -155,8 +155,8 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
                     {
                         Id = v.Id ?? 0,
                         Treatment = v.Treatment,
-                        StartDate = v.StartDate ?? new DateTime(2099, 12, 31),
-                        EndDate = v.EndDate ?? new DateTime(2099, 12, 31),
+                        StartDate = v.StartDate ?? RadConstants.EmptyDateTime,
+                        EndDate = v.EndDate ?? RadConstants.EmptyDateTime,
                         DaysSinceTreatment = v.DaysSinceTreatment ?? 0,
                     });
                 }
@@ -672,9 +672,6 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
 			try
 			{
 				var client = new MobilePalletClient(GetHttpClient());
-
-				// This list is unused, because parameters are added with SetParameter instead.
-				List<MobileRequestParameter> parameters = new List<MobileRequestParameter>();
 
 				MobileRequestModel request = new MobileRequestModel();
 				request.SetDefaults();

@@ -310,9 +310,9 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
                     // Only the planting id is filled here; code, produce and variety stay at their
                     // defaults, so these modules are for choosing a planting, not for showing its
                     // details.
-                    var temp = new Contracts.Receipting.Models.PlantingModel();
-                    temp.Id = planting._Id.GetValueOrDefault();
-                    module.Plantings.Add(temp);
+                    var plantingModel = new Contracts.Receipting.Models.PlantingModel();
+                    plantingModel.Id = planting._Id.GetValueOrDefault();
+                    module.Plantings.Add(plantingModel);
                 }
 
                 modules.Add(module);
@@ -962,25 +962,25 @@ namespace PelroTro.Multi.Providers.VeltaTix.Services
             // Pallet ids from every receipt share one dictionary, so two pallets with the same Id
             // make ToDictionary throw before anything is uploaded; locally created pallets need
             // ids that are unique across the whole batch, not just within one receipt.
-            var pallets = receipts.SelectMany(r => r.Pallets).ToDictionary(p => p.Id, p => p.PickRateId);
+            var pickRateIdByPalletId = receipts.SelectMany(r => r.Pallets).ToDictionary(p => p.Id, p => p.PickRateId);
             var packs = new List<ReceiptPack>();
             foreach (var pack in receipts.SelectMany(r => r.Packs).AsEnumerable())
             {     
                 
                 // This initial value is always overwritten by TryGetValue, whether or not the
                 // pallet is found.
-                var pallet = -1;
+                var pickRateId = -1;
                 // TryGetValue sets the out value to default when the key is missing, so a pack
                 // whose pallet is not in the batch is sent with PickRateId 0, not the -1 set just
                 // above.
-                pallets.TryGetValue(pack.PreprintedReceiptPalletId, out pallet);
+                pickRateIdByPalletId.TryGetValue(pack.PreprintedReceiptPalletId, out pickRateId);
 
                 packs.Add(new ReceiptPack()
                 {
                     ReceiptPackId = pack.Id,
                     ReceiptHeaderId = pack.PreprintedReceiptId,
                     ReceiptBinId = pack.PreprintedReceiptPalletId,
-                    PickRateId = pallet,
+                    PickRateId = pickRateId,
                     PackNumber = pack.PackNumber,
                     PickerId = pack.PickerId,
                     Picker = pack.Picker

@@ -135,7 +135,7 @@ public class VeltaTixTests : IClassFixture<StandInServer>
 
         Assert.Equal((12, "P12", "APL", 60), (pallet.PalletId, pallet.PalletNumber, pallet.ProductCode, pallet.FullPalletQuantity));
         var pack = Assert.Single(pallet.Packs);
-        Assert.Equal(("K1", "Grower", 18.5, new DateTime(2099, 12, 31)), (pack.PackNumber, pack.SupplierDescription, pack.Weight, pack.PackedOn));
+        Assert.Equal(("K1", "Grower", 18.5, PelroTro.Interfaces.RadConstants.EmptyDateTime), (pack.PackNumber, pack.SupplierDescription, pack.Weight, pack.PackedOn));
         Assert.Empty(pallet.Transactions);
         Assert.Equal("Bearer tok", (await server.Requests()).Single().Headers["Authorization"]);
         var body = await Sent("MobilePallet/GetPalletForEnquiry");
