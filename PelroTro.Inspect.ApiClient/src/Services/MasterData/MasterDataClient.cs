@@ -51,14 +51,12 @@ namespace PelroTro.Inspect.ApiClient.Services.MasterData
                 var apiResult = await SendAsync(() => ApiClient.PelroTro_GetCollectionRequestsAsync(userName, hash));
                 apiResult.ThrowIfError();
 
-                var radResult = new RadResult<FruitSamplingAPIModel>();
-
                 var response = apiResult.GetResponse();
                 // A null response yields a default result whose Success stays false and carries no
                 // message, which differs from both the offline and the exception cases.
                 if (response == null)
                 {
-                    return radResult;
+                    return new RadResult<FruitSamplingAPIModel>();
                 }
 
                 var data = new FruitSamplingAPIModel

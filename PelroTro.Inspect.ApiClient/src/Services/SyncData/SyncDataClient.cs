@@ -74,8 +74,8 @@ namespace PelroTro.Inspect.ApiClient.Services.SyncData
                 // exception and lands in the catch below.
                 apiResult.ThrowIfError();
 
-                PelroTroEventResponse APIResult = apiResult.GetResponse();
-                if (APIResult == null)
+                PelroTroEventResponse response = apiResult.GetResponse();
+                if (response == null)
                 {
                     throw new Exception("API response is null");
                 }
@@ -83,7 +83,7 @@ namespace PelroTro.Inspect.ApiClient.Services.SyncData
                 var result = new List<APIInspectEventComplete>();
                 // A completion whose event id is missing makes Value throw, which fails the whole
                 // batch instead of dropping that one entry.
-                foreach (var completed in APIResult.PelroTroEventCompletions)
+                foreach (var completed in response.PelroTroEventCompletions)
                 {
                     result.Add(new APIInspectEventComplete
                     {

@@ -1,5 +1,5 @@
 using PelroTro.Platform.ApiClient.Interfaces;
-using PackagingApiClient = PelroTro.Platform.ApiClient.Client.Packaging;
+using PackagingApi = PelroTro.Platform.ApiClient.Client.Packaging;
 using PelroTro.Platform.ApiClient.Services.Packaging.Models;
 
 
@@ -16,14 +16,14 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging
         /// Copies only the user and device; parameters, list parameters, doDelete and
         /// ClientConversationId are not carried over and start empty.
         /// </summary>
-        protected PackagingApiClient.ApiRequestModel GetRequestFromModel(PackagingRequestModel request)
+        protected PackagingApi.ApiRequestModel GetRequestFromModel(PackagingRequestModel request)
         {
-            return new PackagingApiClient.ApiRequestModel
+            return new PackagingApi.ApiRequestModel
             {
                 AppUserId = request.AppUserId,
                 DeviceName = request.DeviceName,
-                Parameters = new List<PackagingApiClient.ApiRequestParameter>(),
-                ListParameters = new List<PackagingApiClient.ApiRequestListParameter>()
+                Parameters = new List<PackagingApi.ApiRequestParameter>(),
+                ListParameters = new List<PackagingApi.ApiRequestListParameter>()
             };
         }
     }

@@ -216,11 +216,10 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.PackagingSupplierReceip
                 var response = await service.UpsertPackagingSupplierReceiptAsync(apiRequest);
 
                 if (!response.Success) throw new PlatformApiException { Errors = response.Errors };
-                var result = new PackagingSupplierReceiptsModels.PackagingSupplierReceiptUpdateResult()
+                return new PackagingSupplierReceiptsModels.PackagingSupplierReceiptUpdateResult()
                 {
                     Id = response.Content
                 };
-                return result;
             }
             catch (PlatformApiException)
             {

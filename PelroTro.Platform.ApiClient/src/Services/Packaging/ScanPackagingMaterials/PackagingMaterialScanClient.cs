@@ -3,7 +3,7 @@ using PelroTro.Platform.ApiClient.Interfaces;
 using PelroTro.Platform.ApiClient.Services.Extensions;
 using PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials.Interfaces;
 using PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials.Models;
-using PackagingApiClient = PelroTro.Platform.ApiClient.Client.Packaging;
+using PackagingApi = PelroTro.Platform.ApiClient.Client.Packaging;
 
 namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
 {
@@ -27,10 +27,10 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
             try
             {
                 //Build the request object
-                var requestModel = new PackagingApiClient.ApiRequestModel();
+                var requestModel = new PackagingApi.ApiRequestModel();
                 requestModel.SetParameter("GraderId", graderId);
                 requestModel.SetParameter("ScanStatusId", (int)scanStatusId);
-                var apiClient = new PackagingApiClient.PackagingApiClient(GetHttpClient());
+                var apiClient = new PackagingApi.PackagingApiClient(GetHttpClient());
                 var response = await apiClient.ListPackagingMaterialScansAsync(requestModel);
                 if (!response.Success)
                 {
@@ -71,7 +71,7 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
             CheckInternetAccess();
             try
             {
-                var requestModel = new PackagingApiClient.ApiRequestModel();
+                var requestModel = new PackagingApi.ApiRequestModel();
                 requestModel.SetParameter("SkipValidation", scan.SkipValidation);
                 requestModel.SetParameter("FacilityId", scan.FacilityId);
                 requestModel.SetParameter("PackagingMaterialScanId", scan.PackagingMaterialScanId);
@@ -97,7 +97,7 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
 
 
 
-                var apiClient = new PackagingApiClient.PackagingApiClient(GetHttpClient());
+                var apiClient = new PackagingApi.PackagingApiClient(GetHttpClient());
                 var response = await apiClient.UpdatePackagingMaterialScanAsync(requestModel); 
                 if (!response.Success)
                 {
@@ -151,9 +151,9 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
             try
             {
                 //Build the request object
-                var requestModel = new PackagingApiClient.ApiRequestModel();
+                var requestModel = new PackagingApi.ApiRequestModel();
                 requestModel.SetParameter("ScanId", scanId);
-                var apiClient = new PackagingApiClient.PackagingApiClient(GetHttpClient());
+                var apiClient = new PackagingApi.PackagingApiClient(GetHttpClient());
                 var response = await apiClient.DeletePackagingMaterialScanAsync(requestModel);
                 if (!response.Success)
                 {
@@ -181,9 +181,9 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
             try
             {
                 //Build the request object
-                var requestModel = new PackagingApiClient.ApiRequestModel();
+                var requestModel = new PackagingApi.ApiRequestModel();
                 requestModel.SetParameter("Barcode", barcode);
-                var apiClient = new PackagingApiClient.PackagingApiClient(GetHttpClient());
+                var apiClient = new PackagingApi.PackagingApiClient(GetHttpClient());
                 var response = await apiClient.ScanPackagingMaterialScanAsync(requestModel);
                 //Failures indicates the there was a problem with the request
                 if (!response.Success)
@@ -229,9 +229,9 @@ namespace PelroTro.Platform.ApiClient.Services.Packaging.ScanPackagingMaterials
             try
             {
                 //Build the request object
-                var requestModel = new PackagingApiClient.ApiRequestModel();
+                var requestModel = new PackagingApi.ApiRequestModel();
                 requestModel.SetParameter("SettingKey", key);
-                var apiClient = new PackagingApiClient.PackagingApiClient(GetHttpClient());
+                var apiClient = new PackagingApi.PackagingApiClient(GetHttpClient());
                 var response = await apiClient.GetSettingAsync(requestModel);
                 //Failures indicates the there was a problem with the request
                 if (!response.Success)

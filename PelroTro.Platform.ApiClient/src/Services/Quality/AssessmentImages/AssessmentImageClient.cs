@@ -60,14 +60,12 @@ namespace PelroTro.Platform.ApiClient.Services.Quality.AssessmentImages
 
             // RowVersion and RowVersionNumeric come back from the server and replace the local
             // ones, since the next upsert or delete sends them back.
-            var ret = new SyncAssessmentImageResult()
+            return new SyncAssessmentImageResult()
             {
                 WebAssessmentImageId = result.Id,
                 RowVersion = result.RowVersion,
                 RowVersionNumeric = result.RowVersionNumeric
             };
-
-            return ret;
         }
 
         /// <summary>

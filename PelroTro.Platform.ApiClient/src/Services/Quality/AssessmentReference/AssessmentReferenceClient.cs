@@ -58,15 +58,13 @@ namespace PelroTro.Platform.ApiClient.Services.Quality.AssessmentReference
             }
             // The server-assigned Id is what the caller keeps; Success copied here is always true
             // because failures already threw.
-            var ret = new CreateAssessmentReferenceResultModel
+            return new CreateAssessmentReferenceResultModel
             {
                 Id = result.Content.AssessmentReferenceId,
                 Success = result.Success,
                 Warnings = result.Warnings.ToList(),
                 Errors = result.Errors.ToList()
             };
-
-            return ret;
         }
     }
 }

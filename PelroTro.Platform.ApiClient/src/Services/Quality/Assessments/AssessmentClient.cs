@@ -112,16 +112,16 @@ internal class AssessmentClient : BaseQualityService, IAssessmentClient
         {
             command.EventActions ??= [];
 
-            foreach (var commandEventAction in request.Result.EventActions)
+            foreach (var localEventAction in request.Result.EventActions)
             {
                 var inputModel = new AssessmentEventActionInputModel
                 {
-                    AssessmentTypeEventActionId = commandEventAction.AssessmentTypeEventActionId,
-                    ControlType = commandEventAction.ControlType,
-                    Label = commandEventAction.Label,
-                    Key = commandEventAction.Key,
-                    DefaultValueBoolean = commandEventAction.DefaultValueBoolean ?? false,
-                    ValueBoolean = commandEventAction.ResponseBoolean
+                    AssessmentTypeEventActionId = localEventAction.AssessmentTypeEventActionId,
+                    ControlType = localEventAction.ControlType,
+                    Label = localEventAction.Label,
+                    Key = localEventAction.Key,
+                    DefaultValueBoolean = localEventAction.DefaultValueBoolean ?? false,
+                    ValueBoolean = localEventAction.ResponseBoolean
                 };
 
                 command.EventActions.Add(inputModel);
@@ -211,21 +211,21 @@ internal class AssessmentClient : BaseQualityService, IAssessmentClient
 
         if (r.Content.EventActions != null)
         {
-            foreach (var commandEventAction in r.Content.EventActions)
+            foreach (var syncedEventAction in r.Content.EventActions)
             {
                 var eventAction = new AssessmentEventAction
                 {
-                    AssessmentTypeEventActionId = commandEventAction.AssessmentTypeEventActionId,
-                    Key = commandEventAction.Key,
-                    ControlType = commandEventAction.ControlType,
-                    Label = commandEventAction.Label,
-                    DefaultValueBoolean = commandEventAction.DefaultValueBoolean
+                    AssessmentTypeEventActionId = syncedEventAction.AssessmentTypeEventActionId,
+                    Key = syncedEventAction.Key,
+                    ControlType = syncedEventAction.ControlType,
+                    Label = syncedEventAction.Label,
+                    DefaultValueBoolean = syncedEventAction.DefaultValueBoolean
                 };
 
-                // For control type 1, the response starts out as the server's default boolean.
-                if (eventAction.ControlType == 1)
+                // For a switch control, the response starts out as the server's default boolean.
+                if (eventAction.ControlType == (int)AssessmentEventAction.ControlTypeEnum.Switch)
                 {
-                    eventAction.ResponseBoolean = commandEventAction.DefaultValueBoolean;
+                    eventAction.ResponseBoolean = syncedEventAction.DefaultValueBoolean;
                 }
 
                 assessmentResultModel.EventActions.Add(eventAction);

@@ -21,7 +21,7 @@ public interface IQualityMasterdataService
     /// <summary>
     /// The type id is nullable; the interface alone does not say whether null means all types.
     /// </summary>
-    Task<IEnumerable<Q_AssessmentTypeActionCategory>> GetAssessmentTypeActionCategorys(int? AddessmentTypeId, long rowVersion);
+    Task<IEnumerable<Q_AssessmentTypeActionCategory>> GetAssessmentTypeActionCategorys(int? assessmentTypeId, long rowVersion);
     Task<IEnumerable<Q_AssessmentTypeToAttributeType>> GetAssessmentTypeToAttributeTypes(long rowVersion);
     Task<IEnumerable<Q_FindingType>> GetFindingTypes(long rowVersion);
     Task<IEnumerable<Q_AssessmentTypeFindingTypeGroup>> GetAssessmentTypeFindingTypeGroup(long rowVersion);
@@ -45,7 +45,7 @@ public interface IQualityMasterdataService
     /// The result fields come from the lookup metadata, and the filters narrow the rows for one
     /// facility and season.
     /// </summary>
-    Task<List<EnquirySearchResultModel>> GetEnquiryData(int attributeTypeId, string attributeName, int facility, int season, Q_LookupAttributeType metaData, IEnumerable<ProviderDataFilter> filters);
+    Task<List<EnquirySearchResultModel>> GetEnquiryData(int attributeTypeId, string attributeName, int facilityId, int seasonId, Q_LookupAttributeType metaData, IEnumerable<ProviderDataFilter> filters);
 
     /// <summary>
     /// This is the only master data call here with no rowVersion, so each call asks for the full

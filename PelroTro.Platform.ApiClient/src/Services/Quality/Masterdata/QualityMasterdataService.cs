@@ -1325,7 +1325,7 @@ namespace PelroTro.Platform.ApiClient.Services.Quality.Masterdata
                             DisplayType = p.Type,
                             IsExplicit = p.IsExplicit,
                             IsId = p.IsId,
-                            FieldType = (int)p.FieldType
+                            FieldType = p.FieldType
                         }
                         );
                     }

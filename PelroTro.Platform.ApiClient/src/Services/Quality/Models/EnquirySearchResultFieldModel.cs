@@ -9,10 +9,10 @@ namespace PelroTro.Platform.ApiClient.Services.Quality.Models;
 /// </summary>
 public class EnquirySearchResultFieldModel : ObservableObject, IDynamicGridItem
 {
-    string? _Header;
+    string? _FieldHeader;
     public string? FieldHeader { 
-        get => _Header;
-        set => SetProperty(ref _Header, value);
+        get => _FieldHeader;
+        set => SetProperty(ref _FieldHeader, value);
     }
 
     string? _FieldCode;

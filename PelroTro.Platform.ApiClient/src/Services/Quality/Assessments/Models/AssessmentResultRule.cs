@@ -61,8 +61,8 @@ public partial class AssessmentResultRule : ObservableObject
 
         if (item is AssessmentResultAction)
         {
-            foreach (var result in MultiChoiceActions)
-                result.IsDefault = result.Equals(item);
+            foreach (var action in MultiChoiceActions)
+                action.IsDefault = action.Equals(item);
         }
     }
 }
