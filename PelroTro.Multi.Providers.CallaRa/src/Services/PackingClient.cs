@@ -338,7 +338,8 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
         #endregion
         /// <summary>
-        /// Only PackjobId is put into the request; the reply from SendAsync is returned as is.
+        /// The pack job, quantity to print, pack weight and pallet type are put into the request;
+        /// the reply from SendAsync is returned as is.
         /// </summary>
         public async Task<PelroTro.Interfaces.Models.RadResult> RequestPrintJob(int PackjobId, int QuantityToPrint, decimal PackWeight, int palletTypeId)
         {
@@ -348,6 +349,9 @@ namespace PelroTro.Multi.Providers.CallaRa.Services
 
             apiParams.SetDefaults();
             apiParams.SetParameter("PackjobId", PackjobId);
+            apiParams.SetParameter("QuantityToPrint", QuantityToPrint);
+            apiParams.SetParameter("PackWeight", PackWeight);
+            apiParams.SetParameter("PalletTypeId", palletTypeId);
 
             return await SendAsync(api.MobilePacking_RequestPrintjobAsync, apiParams);
         }

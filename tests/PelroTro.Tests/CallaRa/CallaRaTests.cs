@@ -216,7 +216,8 @@ public class CallaRaTests : IClassFixture<StandInServer>
         Assert.Equal(new[] { "D1", "" }, details.PrintingStationGraderDrops.Select(d => d.DropCode));
         Assert.Equal(("M1", "80", "TRAY"), (details.PrintingStationGraderDrops[0].Product.Code, details.PrintingStationGraderDrops[0].Product.ProductSize.Code, details.PrintingStationGraderDrops[0].Product.PackType.Code));
         Assert.True(printJob.Success);
-        Assert.Equal(15, (int)Param(await Sent("MobilePacking/RequestPrintjob"), "PackjobId")!);
+        var printRequest = await Sent("MobilePacking/RequestPrintjob");
+        Assert.Equal((15, 2, 1.5m, 3), ((int)Param(printRequest, "PackjobId")!, (int)Param(printRequest, "QuantityToPrint")!, (decimal)Param(printRequest, "PackWeight")!, (int)Param(printRequest, "PalletTypeId")!));
     }
 
     [Fact]
