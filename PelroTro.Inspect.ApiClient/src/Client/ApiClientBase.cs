@@ -15,7 +15,8 @@ namespace PelroTro.Inspect.ApiClient.Client
         }
 
         private const string headerKeyName = "X-API-Key";
-        private const string token = "YOUR_API_KEY";
+        /// <summary>The key sent in the X-API-Key header; the program sets it from its settings.</summary>
+        public static string ApiKey { get; set; } = String.Empty;
         private string _baseUrl = String.Empty;
         public static string BaseUrl { get; set; } = String.Empty;
 
@@ -27,7 +28,7 @@ namespace PelroTro.Inspect.ApiClient.Client
         {
             if (!client.DefaultRequestHeaders.Contains(headerKeyName))
             {
-                client.DefaultRequestHeaders.Add(headerKeyName, token);
+                client.DefaultRequestHeaders.Add(headerKeyName, ApiKey);
             }
             return Task.CompletedTask;
         }
@@ -36,7 +37,7 @@ namespace PelroTro.Inspect.ApiClient.Client
         {
             if (!client.DefaultRequestHeaders.Contains(headerKeyName))
             {
-                client.DefaultRequestHeaders.Add(headerKeyName, token);
+                client.DefaultRequestHeaders.Add(headerKeyName, ApiKey);
             }
             return Task.CompletedTask;
         }

@@ -51,11 +51,15 @@ public class InspectClientTests(StandInServer server) : IClassFixture<StandInSer
     }
 
     [Fact]
-    public async Task Settings_are_read()
+    public async Task Settings_are_read_with_the_API_key_the_setting_holds()
     {
         await server.Put("GET", Api + "GetApplicationSettings", """{"DatabaseVersion":"3","APIVersion":"1.2","Settings":[{"Key":"ImageBaseUrl","Value":"http://host/images/"}]}""");
+        Preferences.Default.Set(InspectHttpFactory.ApiKeyKey, "key-2");
 
         var settings = await Get<ILoginClient>().GetAPISettings();
+        Preferences.Default.Remove(InspectHttpFactory.ApiKeyKey);
+
+        Assert.Equal("key-2", Assert.Single(await server.Requests()).Headers["X-API-Key"]);
 
         Assert.Equal(("3", "1.2"), (settings.DatabaseVersion, settings.APIVersion));
         var setting = Assert.Single(settings.Setting);
